@@ -1,0 +1,302 @@
+using System;
+using System.IO.Ports;
+using System.Drawing;
+using System.ComponentModel;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace IonizerSupportSoftware
+{
+    public partial class Form1 : Form
+    {
+        public string SaveDataCsvTitle;
+
+        public string port_open_tag;
+        public string port_close_tag;
+        public string no_sensor;
+        public string dialog_file_name;
+        public string dialog_start_folder;
+        public string filter_csv1;
+        public string filter_csv2;
+        public string volt_unit;
+        public string no_sign;
+        public string minus_sign;
+        public string p_over_sensor;
+        public string m_over_sensor;
+        public string display_over_sensor;
+        public string crlf;
+        public string open_parentheses;
+        public string close_parentheses;
+        public string space_once;
+        public string space_three;
+
+        public string IonizerSoftTitle;
+        public string IonizerType_Non;
+        public string IonizerType_PortClose;
+        public string PortCloseTabStay;
+        public string OKMessage;
+        public string NGMessage;
+        public string CorrectionStart;
+        public string CorrectionNext;
+        public string CorrectionEnd;
+        public string CorrectionBaseVoltage;
+        public string CorrectionBaseDuty;
+
+        public readonly string[,] TextLabelLanguage;
+        public readonly string[,] MessageSelectLanguage;
+
+        public Form1.AlarmInfomation[] alarm_infomation;
+
+        public int FoundComPort_Num;
+        public int set_language;
+        public string numeric_data_font;
+
+        private const int BUFFER_VALUE = 1024;
+        private const int LINE_VALUE = 64;
+        private const int ERROR_HISTORY_MAX = 30;
+
+        private int transmit_retry = 0;
+        private int GridScanIndex;
+        private int parameter_max_num;
+        private int cleaning_timer_prmno;
+        private int basis_duty_prmno;
+        private int basis_voltage_prmno;
+        private int control_ionizer_distance_prmno;
+        private int control_ionizer_distance_prmno_i;
+        private int control_jadgement_distance_prmno;
+        private int control_jadgement_distance_prmno_i;
+        private int control_ionizer_time_prmno;
+        private int control_ionizer_time_prmno_i;
+        private int control_jadgement_time_prmno;
+        private int control_jadgement_time_prmno_i;
+        private int distance_or_time_prmno;
+        private int distance_or_time_prmno_i;
+        private SerialTransmit.CommandData transmit_write_data;
+        private int transmit_opernd1_data;
+        private int count_outv_and_cleaning = 0;
+        private int count_error_history = 0;
+        private bool first_parameter_grid_size;
+        private bool user_working;
+
+        private bool transmit_message_data;
+        private bool transmit_bar_stop_data;
+        private bool transmit_set_start_data;
+        private bool transmit_set_stop_data;
+        private bool transmit_set_ng_data;
+        private bool normal_next_ng_display;
+        private bool outv_next_ng_display;
+
+        private string ng_data_text;
+
+        private bool[] tab_cancel;
+
+        // その他の変数.
+        private bool init_prm_start;
+        private bool write_prm_start;
+
+        private bool init_correction_start;
+        private bool next_correction_start;
+        private bool end_correction_start;
+        private bool write_correction_start;
+
+        private bool read_revision_data_success;
+        private bool message_output;
+
+
+        private System.Version ver;
+        private CommonData.select_type_sensor sensor_type;
+        private SerialTransmit serial_transmit;
+
+        private System.Windows.Forms.ToolStripMenuItem selectLanguageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem EnglishToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem JapaneseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ChineseToolStripMenuItem;
+        private System.ComponentModel.IContainer components;
+
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.IO.Ports.SerialPort serialPort;
+        private System.Windows.Forms.StatusStrip statusStrip;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.Timer serial_receive_timer;
+        private System.Windows.Forms.Timer port_check_timer;
+        private System.Windows.Forms.Timer timeout_timer;
+        private System.Windows.Forms.Timer serial_send_timer;
+
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;
+        private System.Windows.Forms.Timer monitor_timer;
+        private System.Windows.Forms.Timer bar_timer;
+        private System.Windows.Forms.Timer confirm_monitor_timer;
+        public int GridColumunsDisplayNumber;
+        public int GridColumunsBorderHeight;
+        private Color power_output_off;
+        private Color power_output_on;
+        private Color port_input_off;
+        private Color port_input_on;
+        private char[] receiveBuffer;
+        private string receiveData;
+        private string[] receiveDataLine;
+        private int receiveBufferStart;
+        private int receiveBufferIndex;
+        private int receiveDataLineStart;
+        private int receiveDataLineIndex;
+
+        public string IonizerType_1;
+        public string IonizerType_2;
+        public string IonizerType_3;
+        private System.Windows.Forms.Button SettingSelectButton;
+        private System.Windows.Forms.Button MonitorSelectButton;
+        private System.Windows.Forms.Button ConfigSelectButton;
+        private System.Windows.Forms.Label ComSetLabel;
+        private System.Windows.Forms.Button ComSetButton;
+        private System.Windows.Forms.ComboBox ComSetComboBox;
+        private System.Windows.Forms.Label TypeSelectLabel;
+        private System.Windows.Forms.ComboBox TypeSelectComboBox;
+        private System.Windows.Forms.Panel ErrorPanel;
+        private System.Windows.Forms.Label ErrorTitleLabel;
+        private System.Windows.Forms.Label ErrorMessageLabel;
+        private System.Windows.Forms.Panel DischrageTimePanel;
+        private System.Windows.Forms.Label DischrageTimeTitleLabel;
+        private System.Windows.Forms.Label DischrageTimeTimerLabel;
+        private System.Windows.Forms.Button DischrageTimeClearButton;
+        private System.Windows.Forms.GroupBox ChargingVoltageGroupBox;
+        private System.Windows.Forms.Label Sensor1NameLabel;
+        private System.Windows.Forms.Panel Sensor1Panel;
+        private System.Windows.Forms.Label Sensor1SignLabel;
+        private System.Windows.Forms.Label Sensor1DataLabel;
+        private System.Windows.Forms.Label Sensor1UnitLabel;
+        private System.Windows.Forms.Label Sensor2NameLabel;
+        private System.Windows.Forms.Panel Sensor2Panel;
+        private System.Windows.Forms.Label Sensor2SignLabel;
+        private System.Windows.Forms.Label Sensor2DataLabel;
+        private System.Windows.Forms.Label Sensor2UnitLabel;
+        private System.Windows.Forms.Label Sensor3NameLabel;
+        private System.Windows.Forms.Panel Sensor3Panel;
+        private System.Windows.Forms.Label Sensor3SignLabel;
+        private System.Windows.Forms.Label Sensor3DataLabel;
+        private System.Windows.Forms.Label Sensor3UnitLabel;
+        private System.Windows.Forms.GroupBox IoPortIOGroupBox;
+        private System.Windows.Forms.GroupBox IoPortPianoSwitchGroupBox;
+        private System.Windows.Forms.GroupBox IoPortLedStetasGroupBox;
+        private System.Windows.Forms.Label IoPortCheckNameLabel;
+        private System.Windows.Forms.Label IoPortAlarmNameLabel;
+        private System.Windows.Forms.Label IoPortSigOutNameLabel;
+        private System.Windows.Forms.Label IoPortHvoffNameLabel;
+        private System.Windows.Forms.Label IoPortResetSwitchNameLabel;
+        private System.Windows.Forms.Label IoPortSwitch1NameLabel;
+        private System.Windows.Forms.Label IoPortSwitch2NameLabel;
+        private System.Windows.Forms.Label IoPortSwitch3NameLabel;
+        private System.Windows.Forms.Label IoPortSwitch4NameLabel;
+        private System.Windows.Forms.Label IoPortLedBlueNameLabel;
+        private System.Windows.Forms.Label IoPortLedYellowNameLabel;
+        private System.Windows.Forms.Label IoPortLedRedNameLabel;
+        private System.Windows.Forms.RadioButton IoPortCheckOnRadioButton;
+        private System.Windows.Forms.RadioButton IoPortCheckOffRadioButton;
+        private System.Windows.Forms.RadioButton IoPortCheckNormalRadioButton;
+        private System.Windows.Forms.RadioButton IoPortAlarmOnRadioButton;
+        private System.Windows.Forms.RadioButton IoPortAlarmOffRadioButton;
+        private System.Windows.Forms.RadioButton IoPortAlarmNormalRadioButton;
+        private System.Windows.Forms.RadioButton IoPortSigOutOnRadioButton;
+        private System.Windows.Forms.RadioButton IoPortSigOutOffRadioButton;
+        private System.Windows.Forms.RadioButton IoPortSigOutNormalRadioButton;
+        private System.Windows.Forms.RadioButton IoPortHvoffOnRadioButton;
+        private System.Windows.Forms.RadioButton IoPortHvoffOffRadioButton;
+        private System.Windows.Forms.RadioButton IoPortHvoffNormalRadioButton;
+        private System.Windows.Forms.GroupBox IoPortCheckNameGroupBox;
+        private System.Windows.Forms.GroupBox IoPortAlarmNameGroupBox;
+        private System.Windows.Forms.GroupBox IoPortSigOutNameGroupBox;
+        private System.Windows.Forms.GroupBox IoPortHvoffNameGroupBox;
+        private System.Windows.Forms.GroupBox CorrectionActionGroupBox;
+        private System.Windows.Forms.GroupBox CorrectionDisplayGroupBox;
+        private System.Windows.Forms.Label CorrectionProgress1Label;
+        private System.Windows.Forms.Label CorrectionProgress2Label;
+        private System.Windows.Forms.Label CorrectionProgress3Label;
+        private System.Windows.Forms.Label CorrectionProgress4Label;
+        private System.Windows.Forms.Label CorrectionProgress5Label;
+        private System.Windows.Forms.Label CorrectionProgress1_2Label;
+        private System.Windows.Forms.Label CorrectionProgress2_3Label;
+        private System.Windows.Forms.Label CorrectionProgress3_4Label;
+        private System.Windows.Forms.Label CorrectionProgress4_5Label;
+        private System.Windows.Forms.Button CorrectionParameterCheckButton;
+        private System.Windows.Forms.Button CorrectionStartButton;
+        private System.Windows.Forms.Button CorrectionForcedTerminationButton;
+        private System.Windows.Forms.Button CorrectionInitialButton;
+        private System.Windows.Forms.Label DetailParameterMessageLabel;
+        private System.Windows.Forms.Button CorrectionReadSensorTypeButton;
+        private System.Windows.Forms.Label CorrectionPreparationMessage1Label;
+        private System.Windows.Forms.Label CorrectionPreparationMessage2Label;
+        private System.Windows.Forms.Label CorrectionPreparationMessage3Label;
+        private System.Windows.Forms.Label CorrectionRunMessage1Label;
+        private System.Windows.Forms.Label CorrectionRunMessage2Label;
+        private System.Windows.Forms.Label CorrectionRunMessage3Label;
+        private System.Windows.Forms.Label CorrectionRunMessage4Label;
+        private System.Windows.Forms.Label CorrectionRunMessage5Label;
+        private System.Windows.Forms.Label CorrectionRunMessage6Label;
+        private System.Windows.Forms.Label CorrectionRunMessage7Label;
+        private System.Windows.Forms.Label CorrectionRunMessage8Label;
+        private System.Windows.Forms.GroupBox CorrectionTitleGroupBox;
+        private System.Windows.Forms.Label Correction1TitleLabel;
+        private System.Windows.Forms.Label Correction2TitleLabel;
+        private System.Windows.Forms.Label Correction3TitleLabel;
+        private System.Windows.Forms.TextBox CorrectionResidualVoltageTextBox;
+        private System.Windows.Forms.Button CorrectionResidualVoltageButton;
+        private System.Windows.Forms.Label CorrectionResidualVoltageLabel;
+        private System.Windows.Forms.GroupBox CorrectionReadGroupBox;
+        private System.Windows.Forms.Label CorrectionReadVoltageLabelLabel;
+        private System.Windows.Forms.Label CorrectionReadVoltageLabelData;
+        private System.Windows.Forms.Label CorrectionReadVoltageLabelUnit;
+        private System.Windows.Forms.Label CorrectionReadDutyLabelLabel;
+        private System.Windows.Forms.Label CorrectionReadDutyLabelData;
+        private System.Windows.Forms.Button CorrectionReadRevisionDataButton;
+        private System.Windows.Forms.Button CorrectionWriteRevisionDataButton;
+        private System.Windows.Forms.Button ErrorHistoryInitButton;
+        private System.Windows.Forms.Button ErrorHistoryReadButton;
+        private System.Windows.Forms.TextBox ErrorHistoryTextBox;
+        private System.Windows.Forms.Label ErrorHistoryInstructionLabel;
+        private System.Windows.Forms.ToolStripStatusLabel status_com;
+        private System.Windows.Forms.ToolStripStatusLabel status_port;
+        private System.Windows.Forms.ToolStripProgressBar status_transmit;
+        private System.Windows.Forms.ToolStripStatusLabel status_time;
+        private System.Windows.Forms.TabControl tabControl;
+        private System.Windows.Forms.TabPage[] tabPage;
+        private System.Windows.Forms.Label[] Parameter_No;
+        private System.Windows.Forms.Label[] Parameter_Name;
+        private System.Windows.Forms.TextBox[] Parameter_Data;
+        private System.Windows.Forms.Label[] Parameter_Init;
+        private System.Windows.Forms.Label[] Parameter_Range;
+        private System.Windows.Forms.Label[] Parameter_Unit;
+        private System.Windows.Forms.Label[] Parameter_InputUnit;
+        private System.Windows.Forms.GroupBox[] Parameter_GroupBox;
+        private System.Windows.Forms.GroupBox ParameterData_GroupBox;
+        private System.Windows.Forms.Button ParameterSendButton;
+        private System.Windows.Forms.Button ParameterReceiveButton;
+        private System.Windows.Forms.Button ParameterInitButton;
+        private System.Windows.Forms.Button ParameterChangeButton;
+        private System.Windows.Forms.Label[] CorrectionParameter_Unit;
+        private System.Windows.Forms.Label[] CorrectionParameter_Range;
+        private System.Windows.Forms.TextBox[] CorrectionParameter_Data;
+        private System.Windows.Forms.GroupBox[] CorrectionParameter_GroupBox;
+        private System.Windows.Forms.GroupBox CorrectionParameterEntirety_GroupBox;
+        private System.Windows.Forms.RadioButton ParameterDistance_RadioButton;
+        private System.Windows.Forms.RadioButton ParameterTime_RadioButton;
+        private System.Windows.Forms.DataGridView ParameterGrid;
+        private System.Windows.Forms.Button DetailParameterSendButton;
+        private System.Windows.Forms.Button DetailParameterReceiveButton;
+        private System.Windows.Forms.Button DetailParameterInitButton;
+        private System.Windows.Forms.Button DetailParameterChangeButton;
+
+        // 他ファイルに渡す内部変数.
+        private CommonData common_data;
+        public Parameter parameter;
+    }
+}

@@ -1,0 +1,973 @@
+using System;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.IO;
+
+
+namespace IonizerSupportSoftware
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// 全てのタイミング
+        /// </summary>
+        /// <param name="enum_data"></param>
+        /// <param name="bool_data"></param>
+        private void AllEnabedTiming(CommonData.enaled_timing enum_data,bool bool_data)
+        {
+            TabEnableChangeDelegate tab_enabled = new TabEnableChangeDelegate(TabEnableChange);
+            ReadIonizerBeforeMonitorDelegate read_ionizer = new ReadIonizerBeforeMonitorDelegate(ReadIonizerBeforeMonitor);
+
+            switch (enum_data)
+            {
+                //検出部補正中
+                case CommonData.enaled_timing.timing_correction_start:
+                    newToolStripMenuItem.Enabled = false;
+                    openToolStripMenuItem.Enabled = false;
+                    saveToolStripMenuItem.Enabled = false;
+                    versionToolStripMenuItem.Enabled = false;
+
+                    this.Invoke(tab_enabled, "DetailStart");
+
+                    CorrectionReadSensorTypeButton.Enabled = false;
+                    CorrectionReadRevisionDataButton.Enabled = false;
+                    CorrectionWriteRevisionDataButton.Enabled = false;
+                    
+                    DischrageTimeClearButton.Enabled = false;
+                    ErrorHistoryInitButton.Enabled = false;
+                    ErrorHistoryReadButton.Enabled = false;
+                    ParameterInitButton.Enabled = false;
+                    ParameterReceiveButton.Enabled = false;
+                    ParameterSendButton.Enabled = false;
+                    DetailParameterInitButton.Enabled = false;
+                    DetailParameterReceiveButton.Enabled = false;
+                    DetailParameterSendButton.Enabled = false;
+
+                    IoPortCheckOnRadioButton.Enabled = false;
+                    IoPortCheckOffRadioButton.Enabled = false;
+                    IoPortCheckNormalRadioButton.Enabled = false;
+
+                    IoPortAlarmOnRadioButton.Enabled = false;
+                    IoPortAlarmOffRadioButton.Enabled = false;
+                    IoPortAlarmNormalRadioButton.Enabled = false;
+
+                    IoPortSigOutOnRadioButton.Enabled = false;
+                    IoPortSigOutOffRadioButton.Enabled = false;
+                    IoPortSigOutNormalRadioButton.Enabled = false;
+
+                    IoPortHvoffOnRadioButton.Enabled = false;
+                    IoPortHvoffOffRadioButton.Enabled = false;
+                    IoPortHvoffNormalRadioButton.Enabled = false;
+                    break;
+                case CommonData.enaled_timing.timing_correction_end:
+                    newToolStripMenuItem.Enabled = true;
+                    openToolStripMenuItem.Enabled = true;
+                    saveToolStripMenuItem.Enabled = true;
+                    versionToolStripMenuItem.Enabled = true;
+
+                    this.Invoke(tab_enabled, "DetailEnd");
+
+                    CorrectionReadSensorTypeButton.Enabled = true;
+                    CorrectionReadRevisionDataButton.Enabled = true;
+                    CorrectionWriteRevisionDataButton.Enabled = true;
+
+                    DischrageTimeClearButton.Enabled = true;
+                    ErrorHistoryInitButton.Enabled = true;
+                    ErrorHistoryReadButton.Enabled = true;
+                    ParameterInitButton.Enabled = true;
+                    ParameterReceiveButton.Enabled = true;
+                    ParameterSendButton.Enabled = true;
+                    DetailParameterInitButton.Enabled = true;
+                    DetailParameterReceiveButton.Enabled = true;
+                    DetailParameterSendButton.Enabled = true;
+
+                    IoPortCheckOnRadioButton.Enabled = true;
+                    IoPortCheckOffRadioButton.Enabled = true;
+                    IoPortCheckNormalRadioButton.Enabled = true;
+
+                    IoPortAlarmOnRadioButton.Enabled = true;
+                    IoPortAlarmOffRadioButton.Enabled = true;
+                    IoPortAlarmNormalRadioButton.Enabled = true;
+
+                    IoPortSigOutOnRadioButton.Enabled = true;
+                    IoPortSigOutOffRadioButton.Enabled = true;
+                    IoPortSigOutNormalRadioButton.Enabled = true;
+
+                    IoPortHvoffOnRadioButton.Enabled = true;
+                    IoPortHvoffOffRadioButton.Enabled = true;
+                    IoPortHvoffNormalRadioButton.Enabled = true;
+                    break;
+                case CommonData.enaled_timing.timing_correction_complete:
+                    newToolStripMenuItem.Enabled = true;
+                    openToolStripMenuItem.Enabled = true;
+                    saveToolStripMenuItem.Enabled = true;
+                    versionToolStripMenuItem.Enabled = true;
+
+                    this.Invoke(tab_enabled, "DetailEnd");
+                    this.Invoke(read_ionizer, true);
+
+                    CorrectionReadSensorTypeButton.Enabled = true;
+                    CorrectionReadRevisionDataButton.Enabled = true;
+                    CorrectionWriteRevisionDataButton.Enabled = true;
+
+                    DischrageTimeClearButton.Enabled = true;
+                    ErrorHistoryInitButton.Enabled = true;
+                    ErrorHistoryReadButton.Enabled = true;
+                    ParameterInitButton.Enabled = true;
+                    ParameterReceiveButton.Enabled = true;
+                    ParameterSendButton.Enabled = true;
+                    DetailParameterInitButton.Enabled = true;
+                    DetailParameterReceiveButton.Enabled = true;
+                    DetailParameterSendButton.Enabled = true;
+
+                    IoPortCheckOnRadioButton.Enabled = true;
+                    IoPortCheckOffRadioButton.Enabled = true;
+                    IoPortCheckNormalRadioButton.Enabled = true;
+
+                    IoPortAlarmOnRadioButton.Enabled = true;
+                    IoPortAlarmOffRadioButton.Enabled = true;
+                    IoPortAlarmNormalRadioButton.Enabled = true;
+
+                    IoPortSigOutOnRadioButton.Enabled = true;
+                    IoPortSigOutOffRadioButton.Enabled = true;
+                    IoPortSigOutNormalRadioButton.Enabled = true;
+
+                    IoPortHvoffOnRadioButton.Enabled = true;
+                    IoPortHvoffOffRadioButton.Enabled = true;
+                    IoPortHvoffNormalRadioButton.Enabled = true;
+                    break;
+
+                //ポートオープン
+                case CommonData.enaled_timing.timing_port_open:
+                    newToolStripMenuItem.Enabled = true;
+                    openToolStripMenuItem.Enabled = true;
+                    saveToolStripMenuItem.Enabled = true;
+                    versionToolStripMenuItem.Enabled = true;
+
+                    this.Invoke(tab_enabled, TypeSelectComboBox.Text.Substring(0, 1));
+                    this.Invoke(read_ionizer, false);
+
+                    CorrectionReadSensorTypeButton.Enabled = true;
+                    CorrectionReadRevisionDataButton.Enabled = true;
+                    CorrectionWriteRevisionDataButton.Enabled = true;
+
+                    DischrageTimeClearButton.Enabled = true;
+                    ErrorHistoryInitButton.Enabled = true;
+                    ErrorHistoryReadButton.Enabled = true;
+                    ParameterInitButton.Enabled = true;
+                    ParameterReceiveButton.Enabled = true;
+                    ParameterSendButton.Enabled = true;
+                    DetailParameterInitButton.Enabled = true;
+                    DetailParameterReceiveButton.Enabled = true;
+                    DetailParameterSendButton.Enabled = true;
+
+                    IoPortCheckOnRadioButton.Enabled = true;
+                    IoPortCheckOffRadioButton.Enabled = true;
+                    IoPortCheckNormalRadioButton.Enabled = true;
+
+                    IoPortAlarmOnRadioButton.Enabled = true;
+                    IoPortAlarmOffRadioButton.Enabled = true;
+                    IoPortAlarmNormalRadioButton.Enabled = true;
+
+                    IoPortSigOutOnRadioButton.Enabled = true;
+                    IoPortSigOutOffRadioButton.Enabled = true;
+                    IoPortSigOutNormalRadioButton.Enabled = true;
+
+                    IoPortHvoffOnRadioButton.Enabled = true;
+                    IoPortHvoffOffRadioButton.Enabled = true;
+                    IoPortHvoffNormalRadioButton.Enabled = true;
+                    break;
+                case CommonData.enaled_timing.timing_port_close:
+                    newToolStripMenuItem.Enabled = true;
+                    openToolStripMenuItem.Enabled = true;
+                    saveToolStripMenuItem.Enabled = true;
+                    versionToolStripMenuItem.Enabled = true;
+
+                    this.Invoke(tab_enabled, TypeSelectComboBox.Text.Substring(0, 1));
+                    this.Invoke(read_ionizer, false);
+
+                    CorrectionReadSensorTypeButton.Enabled = false;
+                    CorrectionReadRevisionDataButton.Enabled = false;
+                    CorrectionWriteRevisionDataButton.Enabled = false;
+
+                    DischrageTimeClearButton.Enabled = false;
+                    ErrorHistoryInitButton.Enabled = false;
+                    ErrorHistoryReadButton.Enabled = false;
+                    ParameterInitButton.Enabled = false;
+                    ParameterReceiveButton.Enabled = false;
+                    ParameterSendButton.Enabled = false;
+                    DetailParameterInitButton.Enabled = false;
+                    DetailParameterReceiveButton.Enabled = false;
+                    DetailParameterSendButton.Enabled = false;
+
+                    IoPortCheckOnRadioButton.Enabled = false;
+                    IoPortCheckOffRadioButton.Enabled = false;
+                    IoPortCheckNormalRadioButton.Enabled = false;
+
+                    IoPortAlarmOnRadioButton.Enabled = false;
+                    IoPortAlarmOffRadioButton.Enabled = false;
+                    IoPortAlarmNormalRadioButton.Enabled = false;
+
+                    IoPortSigOutOnRadioButton.Enabled = false;
+                    IoPortSigOutOffRadioButton.Enabled = false;
+                    IoPortSigOutNormalRadioButton.Enabled = false;
+
+                    IoPortHvoffOnRadioButton.Enabled = false;
+                    IoPortHvoffOffRadioButton.Enabled = false;
+                    IoPortHvoffNormalRadioButton.Enabled = false;
+                    break;
+                //パラメータ送信中
+                case CommonData.enaled_timing.timing_send_start:
+                    newToolStripMenuItem.Enabled = false;
+                    openToolStripMenuItem.Enabled = false;
+                    saveToolStripMenuItem.Enabled = false;
+                    versionToolStripMenuItem.Enabled = false;
+
+                    tab_cancel[(int)TAB_NO.TAB_NO_RUNNING_STATE] = false;
+                    //タブキャンセルなし
+                    tab_cancel[(int)TAB_NO.TAB_NO_DETAIL1] = false;
+                    tab_cancel[(int)TAB_NO.TAB_NO_DETAIL2] = false;
+                    tab_cancel[(int)TAB_NO.TAB_NO_IOPORT] = false;
+
+                    CorrectionReadSensorTypeButton.Enabled = false;
+                    CorrectionReadRevisionDataButton.Enabled = false;
+                    CorrectionWriteRevisionDataButton.Enabled = false;
+                    
+                    DischrageTimeClearButton.Enabled = false;
+                    ErrorHistoryInitButton.Enabled = false;
+                    ErrorHistoryReadButton.Enabled = false;
+                    ParameterInitButton.Enabled = false;
+                    ParameterReceiveButton.Enabled = false;
+                    ParameterSendButton.Enabled = false;
+                    DetailParameterInitButton.Enabled = false;
+                    DetailParameterReceiveButton.Enabled = false;
+                    DetailParameterSendButton.Enabled = false;
+
+                    IoPortCheckOnRadioButton.Enabled = false;
+                    IoPortCheckOffRadioButton.Enabled = false;
+                    IoPortCheckNormalRadioButton.Enabled = false;
+
+                    IoPortAlarmOnRadioButton.Enabled = false;
+                    IoPortAlarmOffRadioButton.Enabled = false;
+                    IoPortAlarmNormalRadioButton.Enabled = false;
+
+                    IoPortSigOutOnRadioButton.Enabled = false;
+                    IoPortSigOutOffRadioButton.Enabled = false;
+                    IoPortSigOutNormalRadioButton.Enabled = false;
+
+                    IoPortHvoffOnRadioButton.Enabled = false;
+                    IoPortHvoffOffRadioButton.Enabled = false;
+                    IoPortHvoffNormalRadioButton.Enabled = false;
+                    break;
+
+                //SETボタン動作
+                case CommonData.enaled_timing.timing_comset_true:
+                    ComSetButton.Enabled = true;
+                    break;
+                case CommonData.enaled_timing.timing_comset_false:
+                    ComSetButton.Enabled = false;
+                    break;
+
+                //補正timing
+                case CommonData.enaled_timing.timing_correction_next_true:
+                    CorrectionParameterCheckButton.Enabled = true;
+                    CorrectionStartButton.Enabled = true;
+                    CorrectionInitialButton.Enabled = true;
+                    break;
+                case CommonData.enaled_timing.timing_correction_next_false:
+                    CorrectionParameterCheckButton.Enabled = false;
+                    CorrectionStartButton.Enabled = false;
+                    CorrectionInitialButton.Enabled = false;
+                    break;
+            }
+        }
+
+
+        /// <summary>
+        /// パラメータ画面切り替え
+        /// </summary>
+        /// <param name="bool_data"></param>
+        private void ParameterDisplayChange(bool bool_data)
+        {
+            TabEnableChangeDelegate tab_enabled = new TabEnableChangeDelegate(TabEnableChange);
+
+            if (bool_data)
+            {
+                //機械語部
+                ParameterInitButton.Visible = false;
+                ParameterReceiveButton.Visible = false;
+                ParameterSendButton.Visible = false;
+
+                //機械語部COMBOBOX
+                ParameterChangeButton.Visible = false;
+
+                for (int i = 0; i < parameter_max_num; i++)
+                {
+                    //機械語部
+                    if (parameter.infomation[i].selectdisplayenable)
+                    {
+                        Parameter_GroupBox[i].Visible = false;
+                    }
+                }
+
+                //詳細
+                DetailParameterInitButton.Visible = true;
+                DetailParameterReceiveButton.Visible = true;
+                DetailParameterSendButton.Visible = true;
+
+                //機械語部COMBOBOX
+                DetailParameterChangeButton.Visible = true;
+
+                DetailParameterMessageLabel.Visible = true;
+                ParameterGrid.Visible = true;
+                ParameterGridInitilize();
+            }
+            else
+            {
+                //機械語部
+                ParameterInitButton.Visible = true;
+                ParameterReceiveButton.Visible = true;
+                ParameterSendButton.Visible = true;
+
+                //機械語部COMBOBOX
+                ParameterChangeButton.Visible = true;
+
+                for (int i = 0; i < parameter_max_num; i++)
+                {
+                    //機械語部
+                    if (parameter.infomation[i].selectdisplayenable)
+                    {
+                        Parameter_GroupBox[i].Visible = true;
+                    }
+                }
+
+
+
+
+
+                //詳細
+                DetailParameterInitButton.Visible = false;
+                DetailParameterReceiveButton.Visible = false;
+                DetailParameterSendButton.Visible = false;
+
+                DetailParameterChangeButton.Visible = false;
+
+                DetailParameterMessageLabel.Visible = false;
+                ParameterGrid.Visible = false;
+            }
+        }
+
+
+        /// <summary>
+        /// 言語選択
+        /// </summary>
+        /// <param name="language_data"></param>
+        private void LanguageChange(int language_data)
+        {
+            common_data.SetLanguage(language_data);
+
+            Form1Initilize(false);
+            
+            EnglishToolStripMenuItem.Enabled = true;
+            JapaneseToolStripMenuItem.Enabled = true;
+            ChineseToolStripMenuItem.Enabled = true;
+            EnglishToolStripMenuItem.Checked = false;
+            JapaneseToolStripMenuItem.Checked = false;
+            ChineseToolStripMenuItem.Checked = false;
+            switch (language_data)
+            {
+                case (int)LANGUAGE_NO.ENGLISH:
+                    EnglishToolStripMenuItem.Enabled = false;
+                    EnglishToolStripMenuItem.Checked = true;
+                    break;
+                case (int)LANGUAGE_NO.JAPANESE:
+                    JapaneseToolStripMenuItem.Enabled = false;
+                    JapaneseToolStripMenuItem.Checked = true;
+                    break;
+                case (int)LANGUAGE_NO.CHINESE:
+                    ChineseToolStripMenuItem.Enabled = false;
+                    ChineseToolStripMenuItem.Checked = true;
+                    break;
+                default:
+                    EnglishToolStripMenuItem.Enabled = false;
+                    EnglishToolStripMenuItem.Checked = true;
+                    break;
+            }
+        }
+
+
+        /// <summary>
+        /// 送信Timer
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void serial_send_timer_Tick(object sender, EventArgs e)
+        {
+
+            if (serialPort.IsOpen)
+            {
+                //送信要求
+                if (serial_transmit.CheckWriteCommand())
+                {
+                    //コマンド送信
+                    WriteCommand();
+                }
+            }
+        }
+
+
+
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int j = 0;
+
+            //確認メッセージ
+            DialogResult result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_NEW, set_language],
+                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_TITLE, set_language],
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+
+            if (result == DialogResult.Yes)
+            {
+                //確認メッセージ
+                result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE, set_language],
+                    MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
+                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+                if (result == DialogResult.Yes)
+                {
+                    save_action();
+                }
+                if(result == DialogResult.Yes || result == DialogResult.No)
+                {
+                    ParameterGrid.Enabled = false;
+                    for (GridScanIndex = 0; GridScanIndex < parameter_max_num; GridScanIndex++)
+                    {
+                        Parameter_Data[GridScanIndex].Text = Convert.ToString(parameter.infomation[GridScanIndex].initial_value);
+                        CorrectionParameter_Data[GridScanIndex].Text = Convert.ToString(parameter.infomation[GridScanIndex].initial_value);
+                        if (parameter.infomation[GridScanIndex].alldisplayenable)
+                        {
+                            ParameterGrid.Rows[j].Cells[1].Value = parameter.infomation[GridScanIndex].initial_value;
+                            j++;
+                        }
+                    }
+                    CorrectionReadVoltageLabelData.Text = null;
+                    CorrectionReadDutyLabelData.Text = null;
+                    
+                    ParameterGrid.Enabled = true;
+                }
+            }
+        }
+
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TypeDisplaySetOnlyDelegate type_display_set = new TypeDisplaySetOnlyDelegate(TypeDisplaySetOnly);
+            int j = 0;
+            string[] word = new string[parameter_max_num];
+            string[,] read_temp = new string[2, parameter_max_num];
+
+            //確認メッセージ
+            DialogResult result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_LOAD, set_language],
+                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_LOAD_TITLE, set_language],
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+
+            if (result == DialogResult.Yes)
+            {
+                //確認メッセージ
+                result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE, set_language],
+                    MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
+                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+                if (result == DialogResult.Yes)
+                {
+                    save_action();
+                }
+                if (result == DialogResult.Yes || result == DialogResult.No)
+                {
+                    try
+                    {
+                        OpenFileDialog current_thread = new OpenFileDialog();
+
+                        current_thread.InitialDirectory = dialog_start_folder;
+                        current_thread.Filter = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_FILTER_LOAD, set_language];
+                        current_thread.Title = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_TITLE_LOAD, set_language];
+                        current_thread.RestoreDirectory = true;
+                        current_thread.CheckPathExists = true;
+
+                        if (current_thread.ShowDialog() == DialogResult.OK)
+                        {
+                            //StreamReaderでファイルを開く
+                            using (StreamReader StreamReaderClass = new StreamReader(current_thread.FileName))
+                            {
+                                //StreamReaderで、すべての情報を読み込みしようする
+                                //文字がある間繰り返す
+                                GridScanIndex = 0;
+                                while (StreamReaderClass.EndOfStream == false)
+                                {
+                                    //読みこんだ行はline_temp1に格納する。
+                                    string line_temp1 = StreamReaderClass.ReadLine();
+                                    string line_temp2 = line_temp1;
+                                    word = line_temp2.Split(',');       // 1行分を,で分割、配列に格納
+                                    read_temp[0, GridScanIndex] = word[0];
+                                    read_temp[1, GridScanIndex] = word[1];
+                                    GridScanIndex++;
+                                }
+                            }
+
+                            if (read_temp[0, 0] == SaveDataCsvTitle)
+                            {
+                                this.Invoke(type_display_set, read_temp[1, 0]); //  センサータイプ表示
+                                //動作mode=modeで動作中に処理を実行した場合、selectScrollメッセージで正常に制御できなくなるための暫定策
+                                ParameterGrid.Enabled = false;
+                                j = 1;
+                                for (GridScanIndex = 0; GridScanIndex < parameter_max_num; GridScanIndex++)
+                                {
+                                    if (parameter.infomation[GridScanIndex].alldisplayenable)
+                                    {
+                                        if (read_temp[0, j] == Convert.ToString(parameter.infomation[GridScanIndex].prmno))
+                                        {
+                                            Parameter_Data[GridScanIndex].Text = read_temp[1, j];
+                                            CorrectionParameter_Data[GridScanIndex].Text = read_temp[1, j];
+                                            ParameterGrid.Rows[j - 1].Cells[1].Value = Convert.ToInt32(read_temp[1, j]);
+                                            j++;
+                                        }
+                                    }
+                                }
+                                CorrectionReadVoltageLabelData.Text = read_temp[1, j];
+                                CorrectionReadDutyLabelData.Text = read_temp[1, j + 1];
+
+                                ParameterGrid.Enabled = true;
+
+                                MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.NOTICE_LOAD, set_language],
+                                    MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_LOAD_TITLE, set_language],
+                                MessageBoxButtons.OK, MessageBoxIcon.None);
+                            }
+                            else
+                            {
+                                MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.ERROR_LOAD_NODATA, set_language],
+                                    MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_LOAD_TITLE, set_language],
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+
+                        }
+
+                    }
+                    catch (Exception)
+                    {
+                        ParameterGrid.Enabled = true;
+                        MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.ERROR_LOAD_NODATA, set_language],
+                                    MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_LOAD_TITLE, set_language],
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DialogResult result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE, set_language],
+                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+
+            if (result == DialogResult.Yes)
+            {
+                save_action();
+            }
+
+        }
+
+        private bool save_action()
+        {
+            //SAVE
+            SaveFileDialog current_thread = new SaveFileDialog();
+
+            //default setting
+            current_thread.FileName = dialog_file_name;
+            current_thread.InitialDirectory = dialog_start_folder;
+            current_thread.Filter = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_FILTER_SAVE, set_language];
+            current_thread.FilterIndex = 1;
+            current_thread.Title = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_TITLE_SAVE, set_language];
+            current_thread.RestoreDirectory = true;
+            current_thread.OverwritePrompt = true;
+            current_thread.CheckPathExists = true;
+
+            //userinput
+            if (current_thread.ShowDialog() == DialogResult.OK)
+            {
+                //ファイル名をFilenameに常に.CSVが入るように修正する
+                if (current_thread.FileName.Length < 4)
+                {
+                    current_thread.FileName = current_thread.FileName + filter_csv1;
+                }
+                else if ((current_thread.FileName.Substring(current_thread.FileName.Length - 4, 4) == filter_csv1) ||
+                 (current_thread.FileName.Substring(current_thread.FileName.Length - 4, 4) == filter_csv2))
+                {
+
+                }
+                else
+                {
+                    current_thread.FileName = current_thread.FileName + filter_csv1;
+                }
+
+                StreamWriter StreamWriterClass = new StreamWriter(current_thread.FileName);
+
+                string[] word = new string[2];
+
+                try
+                {
+                    StreamWriterClass.WriteLine(SaveDataCsvTitle + "," + TypeSelectComboBox.Text.Substring(0, 1) + ",");
+
+                    string utt_temp;
+                    //データファイルに書き込む
+                    for (GridScanIndex = 0; GridScanIndex < ParameterGrid.RowCount; GridScanIndex++)
+                    {
+                        word[0] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[0].Value);
+                        word[1] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[1].Value) + ",";
+                        utt_temp = string.Join(",", word);
+
+                        StreamWriterClass.WriteLine(utt_temp);
+                    }
+                    //補正データ
+                    word[0] = Convert.ToString(basis_voltage_prmno);
+                    word[1] = CorrectionReadVoltageLabelData.Text + ",";
+                    utt_temp = string.Join(",", word);
+
+                    StreamWriterClass.WriteLine(utt_temp);
+
+                    word[0] = Convert.ToString(basis_duty_prmno);
+                    word[1] = CorrectionReadDutyLabelData.Text + ",";
+                    utt_temp = string.Join(",", word);
+                    StreamWriterClass.WriteLine(utt_temp);
+
+                    StreamWriterClass.Close();
+                    MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.NOTICE_SAVE, set_language],
+                        MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
+                                    MessageBoxButtons.OK, MessageBoxIcon.None);
+                }
+                catch
+                {
+                    StreamWriterClass.Close();
+                    MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.ERROR_SAVE, set_language],
+                        MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+            return true;
+        }
+
+
+
+        /// <summary>
+        /// メインメニュー終了
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+   		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.Close();
+		}
+
+        /// <summary>
+        /// FORMCLOSING判定
+        /// フォームクローズ時の処理
+        /// エラー時はエラーを返し、フォーム終了を行わない
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            if (!form_closing())
+            {
+                e.Cancel = true;
+            }
+        }
+        private bool form_closing()
+        {
+            DialogResult result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE, set_language],
+                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
+                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
+            if (result == DialogResult.Yes)
+            {
+                return save_action();
+            }
+            else if (result == DialogResult.No)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+
+        /// <summary>
+        /// 読み出しタイマー
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void monitor_timer_Tick(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadOutvAndCleaning, 0, 1, 1, false, false, false, false, false);
+                serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadOutPort0, 0, 1, 1, false, false, false, false, false);
+            }
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+
+        }
+
+
+        /// <summary>
+        /// TABindex変更
+        /// RETURNキー入力でTabIndexが順番に移動する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Form1_KeyUp(object sender, KeyEventArgs e) 
+        {
+            if (tabControl.SelectedIndex == (int)TAB_NO.TAB_NO_DETAIL1)
+            {
+                if (e.KeyCode == Keys.Return && !e.Handled)
+                {
+                    ProcessTabKey(!e.Shift);
+                    e.Handled = true;
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// 機械語部・パラメータ送信
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ParameterSendButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SEND_TITLE, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    //パラメータの設定
+                    init_prm_start = false;
+                    write_prm_start = true;
+                    ParameterSendCommandSend(PARAMETER_RANGE_KIND.Normal);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 機械語部・詳細パラメータ送信
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DetailParameterSendButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SEND_TITLE, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    //パラメータの設定
+                    init_prm_start = false;
+                    write_prm_start = true;
+                    ParameterSendCommandSend(PARAMETER_RANGE_KIND.Detail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 機械語部・パラメータ送信
+        /// </summary>
+        /// <param name="enum_data"></param>
+        private void ParameterSendCommandSend(PARAMETER_RANGE_KIND enum_data)
+        {
+            TransmitBarChangeDelegate transmit_bar_change = new TransmitBarChangeDelegate(TransmitBarChangeData);
+            AllEnabedTimingDelegate enabled_timing = new AllEnabedTimingDelegate(AllEnabedTiming);
+            int maxnum = 0;
+            bool check;
+            bool write_stop_request = false;
+            int write_temp, j;
+            bool ff = false;
+            bool start_display = false;
+            bool clear_busy_end = false;
+            bool read_busy_form_start = false;
+            bool write_busy_form_start = false;
+            bool eeprom_initial_start = false;
+
+            for (GridScanIndex = 0; GridScanIndex < parameter_max_num; GridScanIndex++)
+            {
+                switch(enum_data)
+                {
+                    case PARAMETER_RANGE_KIND.Normal:
+                        check = parameter.infomation[GridScanIndex].selectdisplayenable;
+                        break;
+                    case PARAMETER_RANGE_KIND.Detail:
+                        check = parameter.infomation[GridScanIndex].alldisplayenable;
+                        break;
+                    default:
+                        check = parameter.infomation[GridScanIndex].selectdisplayenable;
+                        break;
+                }
+                if (check)
+                {
+                    maxnum = GridScanIndex;
+                }
+            }
+
+            j = 0;
+            for (GridScanIndex = 0; GridScanIndex < parameter_max_num; GridScanIndex++)
+            {
+                
+                try
+                {
+                    switch (enum_data)
+                    {
+                        case PARAMETER_RANGE_KIND.Normal:
+                            check = parameter.infomation[GridScanIndex].selectdisplayenable;
+                            break;
+                        case PARAMETER_RANGE_KIND.Detail:
+                            check = parameter.infomation[GridScanIndex].alldisplayenable;
+                            break;
+                        default:
+                            check = parameter.infomation[GridScanIndex].selectdisplayenable;
+                            break;
+                    }
+
+                    start_display = false;
+                    write_busy_form_start = false;
+
+                    //　閲覧可能な　コントロール
+                    if (check)
+                    {
+                        if (!ff)
+                        {
+                            ff = true;
+                            start_display = true;
+                            write_busy_form_start = true;
+                        }
+
+                        //最終送信値
+                        if (GridScanIndex == maxnum)
+                        {
+                            clear_busy_end = true;
+                        }
+
+                        switch (enum_data)
+                        {
+                            case PARAMETER_RANGE_KIND.Normal:
+                                write_temp = Convert.ToInt32(Parameter_Data[GridScanIndex].Text);
+                                break;
+                            case PARAMETER_RANGE_KIND.Detail:
+                                string temp_text = Convert.ToString(ParameterGrid.Rows[j].Cells[1].Value);
+                                if (temp_text == "")
+                                {
+                                    write_stop_request = true;
+                                }
+                                write_temp = Convert.ToInt32(ParameterGrid.Rows[j].Cells[1].Value);
+                                break;
+                            default:
+                                write_temp = Convert.ToInt32(Parameter_Data[GridScanIndex].Text);
+                                break;
+                        }
+                        if (!write_stop_request)
+                        {
+                            serial_transmit.SetWriteData(SerialTransmit.CommandData.SetParameter, parameter.infomation[GridScanIndex].prmno,
+                                                        write_temp, 1, clear_busy_end, start_display, read_busy_form_start,
+                                                        write_busy_form_start, eeprom_initial_start);
+                        }
+
+                        j++;
+                    }
+                }
+                catch
+                {
+                    write_stop_request = true;
+                    break;
+                }
+
+                if (write_stop_request) //指定された値がエラー
+                {
+                    break;
+                }
+            }
+
+            //シリアル送信
+            if (write_stop_request)
+            {
+                //操作可能にする
+                this.Invoke(enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
+                MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.COM_PARAMETER_ERROR_NODATA, set_language],
+                    MessageSelectLanguage[(int)MESSAGE_NO.MESSAGE_COM_ERROR_TITLE, set_language],
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Invoke(enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
+            }
+            else
+            {
+                this.Invoke(enabled_timing, CommonData.enaled_timing.timing_send_start, false);
+
+                this.Invoke(transmit_bar_change, true);
+                bar_timer.Start();
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// 機械語部・パラメータ受信
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ParameterReceiveButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_RECEIVE_TILE, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    //パラメータの読み出し
+                    init_prm_start = false;
+                    write_prm_start = false;
+                    ParameterReceiveCommandSend();
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// 機械語部・詳細パラメータ受信
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DetailParameterReceiveButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_RECEIVE_TILE, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    //パラメータの読み出し
+                    init_prm_start = false;
+                    write_prm_start = false;
+                    ParameterReceiveCommandSend();
+                }
+            }
+        }
+
+    }
+}
