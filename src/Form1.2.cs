@@ -98,6 +98,32 @@ namespace IonizerSupportSoftware
             }
         }
 
+        /// <summary>
+        /// タイプによりパラメータの使用・未使用を切り替える
+        /// </summary>
+        /// <param name="type">タイプの先頭文字</param>
+        private void ParameterEnableChange(string type)
+        {
+            for (int i = 0; i < parameter_max_num; i++)
+            {
+                switch (type)
+                {
+                    case "1":
+                        Parameter_GroupBox[i].Enabled = parameter.infomation[i].type1_Display;
+                        break;
+                    case "2":
+                        Parameter_GroupBox[i].Enabled = parameter.infomation[i].type2_Display;
+                        break;
+                    case "3":
+                        Parameter_GroupBox[i].Enabled = parameter.infomation[i].type3_Display;
+                        break;
+                    default:
+                        Parameter_GroupBox[i].Enabled = parameter.infomation[i].typeErr_Display;
+                        break;
+                }
+            }
+        }
+
         /************************************************************************/
         /*      Type Combobox Control                                           */
         /************************************************************************/
@@ -342,6 +368,80 @@ namespace IonizerSupportSoftware
             IoPortHvoffNormalRadioButton.Checked = true;
         }
 
+        /// <summary>
+        /// 帯電電圧表示
+        /// "+x.xx" "-x.xx" "+OVER" "-OVER" それ以外はセンサ無し
+        /// </summary>
+        private void SensorDataLabelChenge(SerialTransmit.CommandData command_data, string data)
+        {
+            Label sign_label;
+            Label data_label;
+            double value;
+
+            switch (command_data)
+            {
+                case SerialTransmit.CommandData.ReadOutv1:
+                    sign_label = Sensor1SignLabel;
+                    data_label = Sensor1DataLabel;
+                    break;
+                case SerialTransmit.CommandData.ReadOutv2:
+                    sign_label = Sensor2SignLabel;
+                    data_label = Sensor2DataLabel;
+                    break;
+                case SerialTransmit.CommandData.ReadOutv3:
+                    sign_label = Sensor3SignLabel;
+                    data_label = Sensor3DataLabel;
+                    break;
+                default:
+                    return;
+            }
+
+            if (data == p_over_sensor)
+            {
+                sign_label.Text = "+";
+                data_label.Text = display_over_sensor;
+            }
+            else if (data == m_over_sensor)
+            {
+                sign_label.Text = minus_sign;
+                data_label.Text = display_over_sensor;
+            }
+            else if (data.Length > 1 && (data[0] == '+' || data[0] == '-') &&
+                     double.TryParse(data.Substring(1), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out value))
+            {
+                sign_label.Text = (data[0] == '-') ? minus_sign : no_sign;
+                data_label.Text = data.Substring(1);
+            }
+            else
+            {
+                sign_label.Text = no_sign;
+                data_label.Text = no_sensor;
+            }
+        }
+
+        /// <summary>
+        /// 放電時間表示
+        /// </summary>
+        private void DischrageTimeLabelChenge(string data)
+        {
+            DischrageTimeTimerLabel.Text = space_once + space_once + data;
+        }
+
+        /// <summary>
+        /// CHECK出力の状態表示
+        /// </summary>
+        private void ReadCheckOut(string data)
+        {
+            if (data == "1")
+            {
+                IoPortCheckNameLabel.BackColor = power_output_on;
+            }
+            else
+            {
+                IoPortCheckNameLabel.BackColor = power_output_off;
+            }
+        }
+
         /************************************************************************/
         /*      Parameter Read Control                                          */
         /************************************************************************/
@@ -467,6 +567,26 @@ namespace IonizerSupportSoftware
                 ErrorMessageLabel.Text = space_once + data + space_once + space_once + open_parentheses + space_once + DateTime.Now.ToString("HH:mm:ss )");
             }
             ng_data_text = data;
+        }
+
+        /// <summary>
+        /// アラーム行"CC:text"のtextをalarm_infomationの文字に置き換える
+        /// 該当コードが無い場合はそのまま返す
+        /// </summary>
+        private string AlarmDisplayLanguageSet(string data, int language)
+        {
+            int alarm_code;
+            if (data.Length > 2 && data[2] == ':' && int.TryParse(data.Substring(0, 2), out alarm_code))
+            {
+                foreach (AlarmInfomation alarm in alarm_infomation)
+                {
+                    if (alarm.alarm_correction_no == alarm_code)
+                    {
+                        return data.Substring(0, 3) + alarm.alarm_string_Eng;
+                    }
+                }
+            }
+            return data;
         }
 
         private void TransmitBarChangeData(bool data)

@@ -5,6 +5,187 @@ using System.IO.Ports;
 
 namespace IonizerSupportSoftware {
     partial class Form1 {
+		//-----------------------------------
+		//　TextLabelLanguageの行番号
+		//-----------------------------------
+		private const int IONIZER_SELECT_TYPE1 = (int)TextLabel.Label_IonizerType_1;
+		private const int IONIZER_SELECT_TYPE2 = (int)TextLabel.Label_IonizerType_2;
+		private const int IONIZER_SELECT_TYPE_CLASS_T = (int)TextLabel.Label_IonizerType_3;
+		private const int COM_SET = (int)TextLabel.Label_ComSet;
+		private const int IONIZER_SELECT = (int)TextLabel.Label_TypeSelect;
+		private const int ERROR_LOG = (int)TextLabel.Label_ErrorTitle;
+		private const int ERROR_MESSAGE = (int)TextLabel.Label_ErrorMessage;
+		private const int MENU_FILE = (int)TextLabel.Menu_File;
+		private const int MENU_NEW = (int)TextLabel.Menu_New;
+		private const int MENU_OPEN = (int)TextLabel.Menu_Open;
+		private const int MENU_SAVE = (int)TextLabel.Menu_Save;
+		private const int MENU_EXIT = (int)TextLabel.Menu_Exit;
+		private const int MENU_SELECT_LANGUAGE = (int)TextLabel.Menu_SelectLanguage;
+		private const int MENU_HELP = (int)TextLabel.Menu_Help;
+		private const int MENU_VER = (int)TextLabel.Menu_Version;
+		private const int COM_NO = (int)TextLabel.statusStrip_Com;
+		private const int CONECTION = (int)TextLabel.Menu_ComNotTransmit;
+		private const int TITLE_DESCHARGE_MONITOR = (int)TextLabel.TabPage_Monitor;
+		private const int TITLE_ERROR_HISTORY = (int)TextLabel.TabPage_ErrorHistory;
+		private const int TITLE_DETAIL_CHANGE = (int)TextLabel.TabPage_ConfirmationMonitor;
+		private const int TITLE_PARAMETER_SELECT = (int)TextLabel.TabPage_NormalSetting;
+		private const int TITLE_CORRECTION_EXECUTION = (int)TextLabel.TabPage_AdjustMode;
+		private const int UNIT = (int)TextLabel.ParameterGrid_InputUnit;
+		private const int PARAM_SEND = (int)TextLabel.Button_Parameter_Send;
+		private const int PARAM_RD = (int)TextLabel.Button_Parameter_Receive;
+		private const int PARAM_INIT = (int)TextLabel.Button_Parameter_Init;
+		private const int PARAM_CHANGE = (int)TextLabel.Button_Parameter_ChangeMonitor;
+		private const int PARAM_DISTANCE = (int)TextLabel.RadioButton_ParameterDistance;
+		private const int PARAM_TIME = (int)TextLabel.RadioButton_ParameterTime;
+		private const int DISCHRAGE_TIME = (int)TextLabel.Label_DischrageTimeTitle;
+		private const int TIME_CLEAR = (int)TextLabel.Button_DischrageTimeClear;
+		private const int CHARGING_VOLTAGE = (int)TextLabel.GroupBox_ChargingVoltage;
+		private const int SENSOR1 = (int)TextLabel.Label_Sensor1Name;
+		private const int SENSOR2 = (int)TextLabel.Label_Sensor2Name;
+		private const int SENSOR3 = (int)TextLabel.Label_Sensor3Name;
+		private const int IO_INPUT_OUTPUT = (int)TextLabel.GroupBox_IoPortIO;
+		private const int IO_INPUT_SW = (int)TextLabel.GroupBox_IoPortPianoSwitch;
+		private const int IO_STATUS = (int)TextLabel.GroupBox_IoPortLedStetas;
+		private const int SIGNAL_EXT = (int)TextLabel.Label_IoPortCheckName;
+		private const int SIGNAL_ALARM = (int)TextLabel.Label_IoPortAlarmName;
+		private const int SIGNAL_OUT = (int)TextLabel.Label_IoPortSigOutName;
+		private const int SIGNAL_OFF = (int)TextLabel.Label_IoPortHvoffName;
+		private const int SIGNAL_RES = (int)TextLabel.Label_IoPortResetSwitchName;
+		private const int SIGNAL_SW1 = (int)TextLabel.Label_IoPortSwitch1Name;
+		private const int SIGNAL_SW2 = (int)TextLabel.Label_IoPortSwitch2Name;
+		private const int SIGNAL_SW3 = (int)TextLabel.Label_IoPortSwitch3Name;
+		private const int SIGNAL_SW4 = (int)TextLabel.Label_IoPortSwitch4Name;
+		private const int SIGNAL_LED1 = (int)TextLabel.Label_IoPortLedBlueName;
+		private const int SIGNAL_LED2 = (int)TextLabel.Label_IoPortLedYellowName;
+		private const int SIGNAL_LED3 = (int)TextLabel.Label_IoPortLedRedName;
+		private const int ERROR_HISTORY_WRITE = (int)TextLabel.Button_ErrorHistoryInit;
+		private const int ERROR_HISTORY_READ = (int)TextLabel.Button_ErrorHistoryRead;
+		private const int BEFORE_READ = (int)TextLabel.TextBox_ErrorHistory;
+		private const int ERROR_HISTORY_INSTRUCTION = (int)TextLabel.Label_ErrorHistoryInstruction;
+		private const int SENSOR_SETTING = (int)TextLabel.Button_CorrectionReadSensorType;
+		private const int CORRECTION_PREPARATION_MESSAGE1 = (int)TextLabel.Label_CorrectionPreparationMessage1;
+		private const int CORRECTION_PREPARATION_MESSAGE2 = (int)TextLabel.Label_CorrectionPreparationMessage2;
+		private const int CORRECTION_PREPARATION_MESSAGE3 = (int)TextLabel.Label_CorrectionPreparationMessage3;
+		private const int CORRECTION_TITLE = (int)TextLabel.GroupBox_CorrectionTitle;
+		private const int CORRECTION1_TITLE = (int)TextLabel.Label_Correction1Title;
+		private const int CORRECTION2_TITLE = (int)TextLabel.Label_Correction2Title;
+		private const int CORRECTION3_TITLE = (int)TextLabel.Label_Correction3Title;
+		private const int CORRECTION_ACTION = (int)TextLabel.GroupBox_CorrectionAction;
+		private const int CORRECTION_DISPLAY = (int)TextLabel.GroupBox_CorrectionDisplay;
+		private const int PARAMETER_CHECK = (int)TextLabel.Button_CorrectionParameterCheck;
+		private const int CALIBRATION_START_BUTTON = (int)TextLabel.Button_CorrectionStart;
+		private const int CALIBRATION_FORCED_END_BUTTON = (int)TextLabel.Button_CorrectionForcedTermination;
+		private const int CALIBRATION_INITIALIZE_BUTTON = (int)TextLabel.Button_CorrectionInitial;
+		private const int RESIDUAL_DISCHARGE_BUTTON = (int)TextLabel.Button_CorrectionResidualVoltage;
+		private const int RESIDUAL_INPUT_FRAME = (int)TextLabel.TextBox_CorrectionResidualVoltage;
+		private const int VOLTAGE_UNIT = (int)TextLabel.Label_CorrectionResidualVoltage;
+		private const int CORRECTION_VOLTAGE_INPUT = (int)TextLabel.Label_CorrectionProgress2;
+		private const int CORRECTION_VOLTAGE_CORRECTION = (int)TextLabel.Label_CorrectionProgress3;
+		private const int CORRECTION_VOLTAGE_INSPECTION = (int)TextLabel.Label_CorrectionProgress4;
+		private const int CORRECTION_VOLTAGE_CONFIRMATION = (int)TextLabel.Label_CorrectionProgress5;
+		private const int CORRECTION_PROGRESS = (int)TextLabel.Label_CorrectionProgressArrow;
+		private const int CORRECTION_CHARGING1 = (int)TextLabel.Label_CorrectionRunMessage1;
+		private const int CORRECTION_VOLTAGE_CHECK1 = (int)TextLabel.Label_CorrectionRunMessage2;
+		private const int CORRECTION_TERMINAL = (int)TextLabel.Label_CorrectionRunMessage3;
+		private const int CORRECTION_VOLTAGE_INPUT1 = (int)TextLabel.Label_CorrectionRunMessage4;
+		private const int CORRECTION_VOLTAGE_CORRECTION1 = (int)TextLabel.Label_CorrectionRunMessage5;
+		private const int CORRECTION_VOLTAGE_WAIT = (int)TextLabel.Label_CorrectionRunMessage6;
+		private const int CORRECTION_VOLTAGE_INSPECTION1 = (int)TextLabel.Label_CorrectionRunMessage7;
+		private const int CORRECTION_VOLTAGE_CONFIRMATION1 = (int)TextLabel.Label_CorrectionRunMessage8;
+		private const int DATA_CHANGE = (int)TextLabel.GroupBox_CorrectionParameterEntiret;
+		private const int MEASURED_VALUE = (int)TextLabel.GroupBox_CorrectionRead;
+		private const int RESIDUAL_VOLTAGE_AT_DISCHRAGING = (int)TextLabel.Label_CorrectionReadVoltageLabel;
+		private const int INIT_VALUE = (int)TextLabel.Label_CorrectionReadVoltageData;
+		private const int BASED_DUTY_VALUE = (int)TextLabel.Label_CorrectionReadDutyLabel;
+		private const int READ_CORRECTION_DATA = (int)TextLabel.Button_CorrectionReadBaseVoltage;
+		private const int COLLECTION_DATA_SENDING = (int)TextLabel.Button_CorrectionReadBaseDuty;
+		private const int SELECT_PARAMETER = (int)TextLabel.Label_DetailParameterMessage;
+		private const int PARAMETER_TABLE = (int)TextLabel.TabPage_DetailSetting;
+		private const int GRID_HEADER_NO = (int)TextLabel.ParameterGrid_No;
+		private const int GRID_HEADER_NOW_VALUE = (int)TextLabel.ParameterGrid_NowData;
+		private const int GRID_HEADER_UNIT = (int)TextLabel.ParameterGrid_Value;
+		private const int GRID_HEADER_INITIAL_VALUE = (int)TextLabel.ParameterGrid_Initial;
+		private const int GRID_HEADER_INPUT_UNIT = (int)TextLabel.ParameterGrid_InputUnit;
+		private const int GRID_HEADER_INPUT_RANGE = (int)TextLabel.ParameterGrid_Range;
+		private const int GRID_HEADER_ITEM = (int)TextLabel.ParameterGrid_Item;
+		private const int LANGUAGE_ENGLISH = 0;
+		private const int LANGUAGE_JAPANESE = 1;
+		private const int LANGUAGE_CHINESE = 2;
+		private const int TAB_MAX = (int)TabPageIndex.Num;
+
+		//-----------------------------------
+		//　デザイナ部品の生成
+		//-----------------------------------
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			this.menuStrip = new System.Windows.Forms.MenuStrip();
+			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.selectLanguageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.EnglishToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.JapaneseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.ChineseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.versionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.statusStrip = new System.Windows.Forms.StatusStrip();
+			this.serialPort = new System.IO.Ports.SerialPort(this.components);
+			this.serial_send_timer = new System.Windows.Forms.Timer(this.components);
+			this.monitor_timer = new System.Windows.Forms.Timer(this.components);
+			this.confirm_monitor_timer = new System.Windows.Forms.Timer(this.components);
+			this.serial_receive_timer = new System.Windows.Forms.Timer(this.components);
+			this.port_check_timer = new System.Windows.Forms.Timer(this.components);
+			this.timeout_timer = new System.Windows.Forms.Timer(this.components);
+			this.bar_timer = new System.Windows.Forms.Timer(this.components);
+			//
+			// メニュー
+			//
+			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.newToolStripMenuItem, this.openToolStripMenuItem, this.saveToolStripMenuItem, this.exitToolStripMenuItem});
+			this.selectLanguageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.EnglishToolStripMenuItem, this.JapaneseToolStripMenuItem, this.ChineseToolStripMenuItem});
+			this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.versionToolStripMenuItem});
+			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.fileToolStripMenuItem, this.selectLanguageToolStripMenuItem, this.helpToolStripMenuItem});
+			this.menuStrip.Name = "menuStrip";
+			this.EnglishToolStripMenuItem.Text = "English";
+			this.EnglishToolStripMenuItem.Checked = true;
+			this.EnglishToolStripMenuItem.Enabled = false;
+			this.JapaneseToolStripMenuItem.Text = "日本語";
+			this.ChineseToolStripMenuItem.Text = "中文";
+			this.newToolStripMenuItem.Click += new System.EventHandler(this.newToolStripMenuItem_Click);
+			this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
+			this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
+			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+			this.EnglishToolStripMenuItem.Click += new System.EventHandler(this.EnglishToolStripMenuItem_Click);
+			this.JapaneseToolStripMenuItem.Click += new System.EventHandler(this.JapaneseToolStripMenuItem_Click);
+			this.ChineseToolStripMenuItem.Click += new System.EventHandler(this.ChineseToolStripMenuItem_Click);
+			this.versionToolStripMenuItem.Click += new System.EventHandler(this.versionToolStripMenuItem_Click);
+			this.statusStrip.Name = "statusStrip";
+			//
+			// タイマー
+			//
+			this.serial_send_timer.Tick += new System.EventHandler(this.serial_send_timer_Tick);
+			this.monitor_timer.Tick += new System.EventHandler(this.monitor_timer_Tick);
+			this.confirm_monitor_timer.Tick += new System.EventHandler(this.confirm_monitor_timer_Tick);
+			this.serial_receive_timer.Tick += new System.EventHandler(this.serial_receive_timer_Tick);
+			this.port_check_timer.Tick += new System.EventHandler(this.port_check_timer_Tick);
+			this.timeout_timer.Tick += new System.EventHandler(this.timeout_timer_Tick);
+			this.bar_timer.Tick += new System.EventHandler(this.bar_timer_Tick);
+			//
+			// フォーム
+			//
+			this.ClientSize = new System.Drawing.Size(885, 560);
+			this.Controls.Add(this.statusStrip);
+			this.Controls.Add(this.menuStrip);
+			this.MainMenuStrip = this.menuStrip;
+			this.Name = "Form1";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+		}
+
         //-----------------------------------
 		//　全体大きさ・設定
 		//-----------------------------------

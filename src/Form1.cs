@@ -9,45 +9,6 @@ namespace IonizerSupportSoftware
 {
     public partial class Form1 : Form
     {
-        public string SaveDataCsvTitle;
-
-        public string port_open_tag;
-        public string port_close_tag;
-        public string no_sensor;
-        public string dialog_file_name;
-        public string dialog_start_folder;
-        public string filter_csv1;
-        public string filter_csv2;
-        public string volt_unit;
-        public string no_sign;
-        public string minus_sign;
-        public string p_over_sensor;
-        public string m_over_sensor;
-        public string display_over_sensor;
-        public string crlf;
-        public string open_parentheses;
-        public string close_parentheses;
-        public string space_once;
-        public string space_three;
-
-        public string IonizerSoftTitle;
-        public string IonizerType_Non;
-        public string IonizerType_PortClose;
-        public string PortCloseTabStay;
-        public string OKMessage;
-        public string NGMessage;
-        public string CorrectionStart;
-        public string CorrectionNext;
-        public string CorrectionEnd;
-        public string CorrectionBaseVoltage;
-        public string CorrectionBaseDuty;
-
-        public readonly string[,] TextLabelLanguage;
-        public readonly string[,] MessageSelectLanguage;
-
-        public Form1.AlarmInfomation[] alarm_infomation;
-
-        public int FoundComPort_Num;
         public int set_language;
         public string numeric_data_font;
 
@@ -55,9 +16,7 @@ namespace IonizerSupportSoftware
         private const int LINE_VALUE = 64;
         private const int ERROR_HISTORY_MAX = 30;
 
-        private int transmit_retry = 0;
         private int GridScanIndex;
-        private int parameter_max_num;
         private int cleaning_timer_prmno;
         private int basis_duty_prmno;
         private int basis_voltage_prmno;
@@ -73,45 +32,23 @@ namespace IonizerSupportSoftware
         private int distance_or_time_prmno_i;
         private SerialTransmit.CommandData transmit_write_data;
         private int transmit_opernd1_data;
+        private string transmit_command_line;
         private int count_outv_and_cleaning = 0;
         private int count_error_history = 0;
-        private bool first_parameter_grid_size;
-        private bool user_working;
 
         private bool transmit_message_data;
         private bool transmit_bar_stop_data;
         private bool transmit_set_start_data;
         private bool transmit_set_stop_data;
-        private bool transmit_set_ng_data;
-        private bool normal_next_ng_display;
-        private bool outv_next_ng_display;
 
         private string ng_data_text;
 
-        private bool[] tab_cancel;
-
         // その他の変数.
-        private bool init_prm_start;
-        private bool write_prm_start;
-
-        private bool init_correction_start;
-        private bool next_correction_start;
-        private bool end_correction_start;
-        private bool write_correction_start;
-
-        private bool read_revision_data_success;
-        private bool message_output;
-
-
-        private System.Version ver;
-        private CommonData.select_type_sensor sensor_type;
-        private SerialTransmit serial_transmit;
 
         private System.Windows.Forms.ToolStripMenuItem selectLanguageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem EnglishToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem JapaneseToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ChineseToolStripMenuItem;
-        private System.ComponentModel.IContainer components;
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
@@ -137,23 +74,8 @@ namespace IonizerSupportSoftware
         private System.Windows.Forms.Timer monitor_timer;
         private System.Windows.Forms.Timer bar_timer;
         private System.Windows.Forms.Timer confirm_monitor_timer;
-        public int GridColumunsDisplayNumber;
-        public int GridColumunsBorderHeight;
-        private Color power_output_off;
-        private Color power_output_on;
-        private Color port_input_off;
-        private Color port_input_on;
-        private char[] receiveBuffer;
         private string receiveData;
-        private string[] receiveDataLine;
-        private int receiveBufferStart;
-        private int receiveBufferIndex;
-        private int receiveDataLineStart;
-        private int receiveDataLineIndex;
 
-        public string IonizerType_1;
-        public string IonizerType_2;
-        public string IonizerType_3;
         private System.Windows.Forms.Button SettingSelectButton;
         private System.Windows.Forms.Button MonitorSelectButton;
         private System.Windows.Forms.Button ConfigSelectButton;
@@ -296,7 +218,5 @@ namespace IonizerSupportSoftware
         private System.Windows.Forms.Button DetailParameterChangeButton;
 
         // 他ファイルに渡す内部変数.
-        private CommonData common_data;
-        public Parameter parameter;
     }
 }

@@ -395,6 +395,55 @@ namespace IonizerSupportSoftware
             }
         }
 
+        private void EnglishToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LanguageChange((int)LANGUAGE_NO.ENGLISH);
+            TypeDisplayLanguageChange();
+        }
+
+        private void JapaneseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LanguageChange((int)LANGUAGE_NO.JAPANESE);
+            TypeDisplayLanguageChange();
+        }
+
+        private void ChineseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LanguageChange((int)LANGUAGE_NO.CHINESE);
+            TypeDisplayLanguageChange();
+        }
+
+        /// <summary>
+        /// タイプ選択
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void TypeSelectComboBox_SelectedValueChanged(object sender, EventArgs e)
+        {
+            string type = Convert.ToString(TypeSelectComboBox.SelectedItem).Substring(0, 1);
+
+            TabEnableChange(type);
+            ParameterEnableChange(type);
+        }
+
+        /// <summary>
+        /// 選択できないタブはキャンセル
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void tabControl_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+            if (e.TabPageIndex >= 0 && !tab_cancel[e.TabPageIndex])
+            {
+                e.Cancel = true;
+            }
+        }
+
+        private void MonitorSelectButton_Click(object sender, EventArgs e)
+        {
+            tabControl.SelectedIndex = (int)TAB_NO.TAB_NO_RUNNING_STATE;
+        }
+
 
         /// <summary>
         /// 送信Timer
@@ -412,6 +461,269 @@ namespace IonizerSupportSoftware
                     //コマンド送信
                     WriteCommand();
                 }
+            }
+        }
+
+        /// <summary>
+        /// コマンド送信
+        /// 前のコマンドの返信待ち中、メッセージ表示中は送信しない
+        /// </summary>
+        private void WriteCommand()
+        {
+            if (timeout_timer.Enabled || user_working)
+            {
+                return;
+            }
+
+            SerialTransmit.WriteData write_data = serial_transmit.GetWriteCommand();
+            SerialTransmit.CommandModel command_model = serial_transmit.command_model[(int)write_data.commandID];
+
+            transmit_write_data = write_data.commandID;
+            transmit_opernd1_data = write_data.operand1;
+            transmit_message_data = write_data.message;
+            transmit_bar_stop_data = write_data.bar_stop;
+            transmit_set_start_data = write_data.set_data_start;
+            transmit_set_stop_data = write_data.set_data_stop;
+
+            //オペランド数によりコマンド文字列作成
+            transmit_command_line = command_model.command;
+            switch (command_model.operand)
+            {
+                case 1:
+                    if (!command_model.command.EndsWith(","))
+                    {
+                        transmit_command_line += space_once;
+                    }
+                    transmit_command_line += Convert.ToString(write_data.operand1);
+                    break;
+                case 2:
+                    transmit_command_line += space_once + Convert.ToString(write_data.operand1) + "," + Convert.ToString(write_data.operand2);
+                    break;
+            }
+            transmit_command_line += crlf;
+
+            transmit_retry = 0;
+            serialPort.Write(transmit_command_line);
+            timeout_timer.Interval = command_model.timeout;
+            timeout_timer.Start();
+        }
+
+        /// <summary>
+        /// 送信中コマンドのクリア
+        /// </summary>
+        private void WriteCommandClear()
+        {
+            timeout_timer.Stop();
+            transmit_retry = 0;
+            transmit_write_data = SerialTransmit.CommandData.Non;
+        }
+
+        /// <summary>
+        /// 受信Timer
+        /// 受信文字をreceiveBufferに貯め、CR LFで区切った行をreceiveDataLineに入れRecieveSelectに渡す
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void serial_receive_timer_Tick(object sender, EventArgs e)
+        {
+            if (!serialPort.IsOpen || user_working)
+            {
+                return;
+            }
+
+            try
+            {
+                if (serialPort.BytesToRead == 0)
+                {
+                    return;
+                }
+                receiveData = serialPort.ReadExisting();
+            }
+            catch
+            {
+                return;
+            }
+
+            foreach (char receive_char in receiveData)
+            {
+                receiveBuffer[receiveBufferIndex] = receive_char;
+                receiveBufferIndex = (receiveBufferIndex + 1) % (uint)BUFFER_VALUE;
+                if (receive_char == '\n')
+                {
+                    //1行分を取り出す(CR LFは除く)
+                    string line = "";
+                    for (uint i = receiveBufferStart; i != receiveBufferIndex; i = (i + 1) % (uint)BUFFER_VALUE)
+                    {
+                        if (receiveBuffer[i] != '\r' && receiveBuffer[i] != '\n')
+                        {
+                            line += receiveBuffer[i];
+                        }
+                    }
+                    receiveBufferStart = receiveBufferIndex;
+                    receiveDataLine[receiveDataLineIndex] = line;
+                    receiveDataLineIndex = (receiveDataLineIndex + 1) % (uint)LINE_VALUE;
+                }
+            }
+
+            //届いた順に処理
+            while (receiveDataLineStart != receiveDataLineIndex && serialPort.IsOpen)
+            {
+                int line_no = (int)receiveDataLineStart;
+                receiveDataLineStart = (receiveDataLineStart + 1) % (uint)LINE_VALUE;
+                RecieveSelect(transmit_write_data, transmit_opernd1_data, line_no);
+            }
+        }
+
+        /// <summary>
+        /// 返信待ちTimer
+        /// 返信が無ければ再送、RETRY_VALUE回を越えたら通信を切断
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timeout_timer_Tick(object sender, EventArgs e)
+        {
+            timeout_timer.Stop();
+            if (transmit_retry < SerialTransmit.RETRY_VALUE)
+            {
+                transmit_retry++;
+                serialPort.Write(transmit_command_line);
+                timeout_timer.Start();
+            }
+            else
+            {
+                bar_timer.Stop();
+                TransmitBarChangeData(false);
+                ComSetButton_Click(sender, e);
+                MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.PortCommunicationErrorMessage, set_language],
+                    MessageSelectLanguage[(int)MessageSelect.PortOpenErrorTitle, set_language],
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// COMポート一覧の取得、接続ボタンの表示
+        /// </summary>
+        private void port_analyzer()
+        {
+            string[] port_names = SerialPort.GetPortNames();
+            string port_text = ComSetComboBox.Text;
+
+            ComSetComboBox.Items.Clear();
+            ComSetComboBox.Items.AddRange(port_names);
+            ComSetComboBox.Text = port_text;
+            FoundComPort_Num = port_names.Length;
+
+            if (serialPort.IsOpen)
+            {
+                ComSetButton.Text = TextLabelLanguage[(int)TextLabel.Button_ComSet_Close, set_language];
+            }
+            else
+            {
+                ComSetButton.Text = TextLabelLanguage[(int)TextLabel.Button_ComSet_Open, set_language];
+            }
+            ComSetButton.Font = new System.Drawing.Font(common_data.TextLabelLanguageFontName[set_language], 9, System.Drawing.FontStyle.Regular);
+        }
+
+        /// <summary>
+        /// 接続・切断ボタン
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ComSetButton_Click(object sender, EventArgs e)
+        {
+            if (!serialPort.IsOpen)
+            {
+                if (ComSetComboBox.Text == "")
+                {
+                    MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.PortNullErrorMessage, set_language],
+                        MessageSelectLanguage[(int)MessageSelect.PortOpenErrorTitle, set_language],
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                try
+                {
+                    serialPort.PortName = ComSetComboBox.Text;
+                    serialPort.Open();
+                }
+                catch
+                {
+                    MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.PortOpenErrorMessage, set_language],
+                        MessageSelectLanguage[(int)MessageSelect.PortOpenErrorTitle, set_language],
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                status_port.Text = serialPort.PortName;
+                status_com.Text = TextLabelLanguage[(int)TextLabel.Menu_ComTransmit, set_language];
+                port_analyzer();
+
+                //タイプとバージョンを取得
+                AllEnabedTiming(CommonData.enaled_timing.timing_comset_false, false);
+                serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadType, 0, 1, 1, false, false, false, false, false);
+                serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadVer, 0, 1, 1, false, false, false, false, false);
+            }
+            else
+            {
+                serial_transmit.WriteCommandErase();
+                WriteCommandClear();
+                try
+                {
+                    serialPort.Close();
+                }
+                catch
+                {
+                }
+                status_port.Text = TextLabelLanguage[COM_NO, set_language];
+                status_com.Text = TextLabelLanguage[(int)TextLabel.Menu_ComNotTransmit, set_language];
+                port_analyzer();
+                TypeDisplayChange(TypeSelectComboBox.Text, false);
+                AllEnabedTiming(CommonData.enaled_timing.timing_port_close, true);
+                AllEnabedTiming(CommonData.enaled_timing.timing_comset_true, true);
+            }
+        }
+
+        private void ComSetButton_KeyUp(object sender, KeyEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// ポート監視Timer
+        /// 時刻表示、ポート一覧の更新、無くなったポートの切断
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void port_check_timer_Tick(object sender, EventArgs e)
+        {
+            status_time.Text = DateTime.Now.ToString("HH:mm:ss");
+
+            string[] port_names = SerialPort.GetPortNames();
+            if (!serialPort.IsOpen)
+            {
+                if (port_names.Length != FoundComPort_Num)
+                {
+                    port_analyzer();
+                }
+            }
+            else if (Array.IndexOf(port_names, serialPort.PortName) < 0 && !File.Exists(serialPort.PortName))
+            {
+                ComSetButton_Click(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// 送信中バーTimer
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void bar_timer_Tick(object sender, EventArgs e)
+        {
+            if (status_transmit.Value + 10 > status_transmit.Maximum)
+            {
+                status_transmit.Value = status_transmit.Minimum;
+            }
+            else
+            {
+                status_transmit.Value += 10;
             }
         }
 
@@ -718,6 +1030,72 @@ namespace IonizerSupportSoftware
             {
                 serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadOutvAndCleaning, 0, 1, 1, false, false, false, false, false);
                 serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadOutPort0, 0, 1, 1, false, false, false, false, false);
+            }
+        }
+
+        /// <summary>
+        /// 放電時間リセット
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DischrageTimeClearButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MessageSelect.QuestionCheckTitle, set_language],
+                                MessageSelectLanguage[(int)MessageSelect.QuestionInitTimerDataMessage, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    serial_transmit.SetWriteData(SerialTransmit.CommandData.InitTimer, 0, 1, 1, true, true, true, false, false);
+                    AllEnabedTiming(CommonData.enaled_timing.timing_send_start, false);
+                    TransmitBarChangeData(true);
+                    bar_timer.Start();
+                }
+            }
+        }
+
+        /// <summary>
+        /// エラー履歴受信
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ErrorHistoryReadButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MessageSelect.QuestionCheckTitle, set_language],
+                                MessageSelectLanguage[(int)MessageSelect.QuestionReadErrorDataMessage, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    for (int i = 0; i < ERROR_HISTORY_MAX; i++)
+                    {
+                        serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadError, i, 1, 1, i == ERROR_HISTORY_MAX - 1, i == 0, false, false, false);
+                    }
+                    AllEnabedTiming(CommonData.enaled_timing.timing_send_start, false);
+                    TransmitBarChangeData(true);
+                    bar_timer.Start();
+                }
+            }
+        }
+
+        /// <summary>
+        /// エラー履歴初期化
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ErrorHistoryInitButton_Click(object sender, EventArgs e)
+        {
+            //確認メッセージ
+            if (QuestionConfirm(MessageSelectLanguage[(int)MessageSelect.QuestionCheckTitle, set_language],
+                                MessageSelectLanguage[(int)MessageSelect.QuestionInitErrorDataMessage, set_language]) == DialogResult.Yes)
+            {
+                if (serialPort.IsOpen)
+                {
+                    serial_transmit.SetWriteData(SerialTransmit.CommandData.InitError, 0, 1, 1, true, true, false, false, false);
+                    AllEnabedTiming(CommonData.enaled_timing.timing_send_start, false);
+                    TransmitBarChangeData(true);
+                    bar_timer.Start();
+                }
             }
         }
 

@@ -145,6 +145,53 @@ namespace IonizerSupportSoftware {
 			Parameter_Data_TextChanged(sender, e);
 		}
 
+		//距離ボタン処理
+		private void ParameterDistanceRadioButton_Click(object sender, EventArgs e)
+		{
+			Parameter_Data[distance_or_time_prmno_i].Text = "0";
+		}
+
+		//時間ボタン処理
+		private void ParameterTimeRadioButton_Click(object sender, EventArgs e)
+		{
+			Parameter_Data[distance_or_time_prmno_i].Text = "1";
+		}
+
+		//パラメータ入力は数字と制御キーのみ
+		private void Parameter_Data_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if(!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) {
+				e.Handled = true;
+			}
+		}
+
+		//距離・時間選択により表示するパラメータを切り替え
+		private void Parameter_Data_TextChanged(object sender, EventArgs e)
+		{
+			string distance_or_time = Parameter_Data[distance_or_time_prmno_i].Text;
+			bool distance = (distance_or_time == "0");
+			bool time = (distance_or_time == "1");
+
+			if(distance || time) {
+				//詳細表示中はグループボックスを出さない
+				if(!ParameterGrid.Visible) {
+					Parameter_GroupBox[control_ionizer_distance_prmno_i].Visible = distance;
+					Parameter_GroupBox[control_jadgement_distance_prmno_i].Visible = distance;
+					Parameter_GroupBox[control_ionizer_time_prmno_i].Visible = time;
+					Parameter_GroupBox[control_jadgement_time_prmno_i].Visible = time;
+				}
+				ParameterDistance_RadioButton.Checked = distance;
+				ParameterTime_RadioButton.Checked = time;
+			}
+		}
+
+		//詳細パラメータ入力欄にも同じ入力制限
+		private void ParameterGrid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			e.Control.KeyPress -= new KeyPressEventHandler(Parameter_Data_KeyPress);
+			e.Control.KeyPress += new KeyPressEventHandler(Parameter_Data_KeyPress);
+		}
+
 		//IO出力ページ処理
 		//-----------------------------------------------
 
@@ -155,6 +202,25 @@ namespace IonizerSupportSoftware {
 			if(serialPort.IsOpen == true) {
 				//IO信号一括読み出し
 				serial_transmit.SetWriteData(SerialTransmit.CommandData.ReadInOutPortAll, 0, 1, 1, false, false, false, false, false);
+			}
+		}
+
+		//タブ切替処理
+		//IO入出力確認タブ表示中のみ確認用モニタを動作、離れる時に強制出力を解除
+		private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if(tabControl.SelectedIndex == (int)TAB_NO.TAB_NO_IOPORT) {
+				ConfirmMonitorTimerOnOff(true);
+			} else if(confirm_monitor_timer.Enabled) {
+				ConfirmMonitorTimerOnOff(false);
+				//COMチェック
+				if(serialPort.IsOpen == true) {
+					serial_transmit.SetWriteData(SerialTransmit.CommandData.OutOutPort0, 2, 1, 1, false, false, false, false, false);
+					serial_transmit.SetWriteData(SerialTransmit.CommandData.OutOutPort1, 2, 1, 1, false, false, false, false, false);
+					serial_transmit.SetWriteData(SerialTransmit.CommandData.OutOutPort2, 2, 1, 1, false, false, false, false, false);
+					serial_transmit.SetWriteData(SerialTransmit.CommandData.OutOutPort6, 2, 1, 1, false, false, false, false, false);
+				}
+				OutPortNormalChenge(SerialTransmit.CommandData.Non, 0);
 			}
 		}
 
@@ -286,6 +352,20 @@ namespace IonizerSupportSoftware {
 				VersionMessageDisplay("");
 			}
 		}
+
+		//確認メッセージ(はい/いいえ)
+		private DialogResult QuestionConfirm(string title, string message)
+		{
+			return MessageBox.Show(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+		}
+
+		//バージョン情報画面表示
+		private void VersionMessageDisplay(string ionizer_version)
+		{
+			MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.ReadVerMessage, set_language] + space_once + ionizer_version + crlf +
+							MessageSelectLanguage[(int)MessageSelect.SupportSoftVerMessage, set_language] + space_once + ver.ToString(),
+							MessageSelectLanguage[(int)MessageSelect.ReadVerTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
 		//===============================================
 		//補正データ関数定義部
 		//-----------------------------------------------
@@ -404,6 +484,16 @@ namespace IonizerSupportSoftware {
 			}
 
 				
+		}
+
+		//残留電圧入力は数字、先頭のマイナス、制御キーのみ
+		private void CorrectionResidualVoltageTextBox_KeyPress(object sender, KeyPressEventArgs e) {
+			if(e.KeyChar == '-' && CorrectionResidualVoltageTextBox.SelectionStart == 0 && !CorrectionResidualVoltageTextBox.Text.Contains("-")) {
+				return;
+			}
+			if(!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) {
+				e.Handled = true;
+			}
 		}
 
 		//補正データ初期化

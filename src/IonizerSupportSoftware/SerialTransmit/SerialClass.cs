@@ -12,7 +12,7 @@ namespace IonizerSupportSoftware
         /// <summary>
         /// Re-transmit frequency
         /// </summary>
-        const int RETRY_VALUE = 3;
+        public const int RETRY_VALUE = 3;
 
 		/// <summary>
 		/// Send end flag

@@ -377,16 +377,6 @@ namespace IonizerSupportSoftware
          * 
          * ---------------------------------------------------------------- */
         //アラーム情報
-        private struct AlarmInfomation
-        {
-            public int AlarmCode;
-            public string AlarmText;
-            public AlarmInfomation(int r, string t)
-            {
-                this.AlarmCode = r;
-                this.AlarmText = t;
-            }
-        }
         private AlarmInfomation[] alarm_infomation = new AlarmInfomation[]
         {
             new AlarmInfomation(10, "High-voltage abnormality"),
@@ -443,18 +433,5 @@ namespace IonizerSupportSoftware
         private CommonData.select_type_sensor sensor_type;
         private int GridColumunsDisplayNumber = 13;
         private int GridColumunsBorderHeight = 2;
-
-        /* ----------------------------------------------------------------
-         * 
-         * こちらの関数は別スレッドで呼び出すのに使用（デリゲート処理）
-         * 通常のinvokeではrefは使用できないので、処理を変更
-         * 
-         * ---------------------------------------------------------------- */
-        private delegate void AllEnabedTimingDelegate();
-        private void AllEnabedTimingInvoke()
-        {
-            AllEnabedTimingDelegate c = new AllEnabedTimingDelegate(AllEnabedTiming);
-            this.Invoke(c);
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using SerialTransmit;
 using System.Threading;
 using System.Drawing;
 
@@ -301,6 +300,52 @@ namespace IonizerSupportSoftware
             ParameterGrid_InputUnit,
             ParameterGrid_Item,
             Num
+        }
+
+        // メッセージ文の別名(MessageSelectの行)
+        public enum MESSAGE_NO
+        {
+            QUESTION_RESET_SAVE_TITLE = (int)MessageSelect.QuestionSaveTitle,
+            QUESTION_RESET_SAVE = (int)MessageSelect.QuestionSaveMessage,
+            ERROR_SAVE = (int)MessageSelect.SaveErrorMessage,
+            NOTICE_SAVE = (int)MessageSelect.SaveCompleteMessage,
+            QUESTION_RESET_TITLE = (int)MessageSelect.QuestionNewDataTitle,
+            QUESTION_RESET_NEW = (int)MessageSelect.QuestionNewDataMessage,
+            QUESTION_RESET_LOAD_TITLE = (int)MessageSelect.QuestionOpenTiTle,
+            QUESTION_RESET_LOAD = (int)MessageSelect.QuestionOpenMessage,
+            ERROR_LOAD_NODATA = (int)MessageSelect.OpenErrorMessage,
+            NOTICE_LOAD = (int)MessageSelect.OpenCompleteMessage,
+            QUESTION_PARAMETER_SET = (int)MessageSelect.QuestionCheckTitle,
+            QUESTION_PARAMETER_SEND_TITLE = (int)MessageSelect.QuestionSendPrmDataMessage,
+            QUESTION_PARAMETER_RECEIVE_TILE = (int)MessageSelect.QuestionReadPrmDataMessage,
+            COM_PARAMETER_ERROR_NODATA = (int)MessageSelect.WritePrmDataEmptyMessage,
+            MESSAGE_COM_ERROR_TITLE = (int)MessageSelect.ImpossibleSituationTitle
+        }
+
+        // テキストラベルの別名(TextLabelの行)
+        public enum TEXT_LABEL_NO
+        {
+            FILE_DIALOG_FILTER_SAVE = (int)TextLabel.Dialog_FilterSave,
+            FILE_DIALOG_TITLE_SAVE = (int)TextLabel.Dialog_TitleSave,
+            FILE_DIALOG_FILTER_LOAD = (int)TextLabel.Dialog_FilterOpen,
+            FILE_DIALOG_TITLE_LOAD = (int)TextLabel.Dialog_TitleOpen
+        }
+
+        // タブのインデックスの別名
+        public enum TAB_NO
+        {
+            TAB_NO_RUNNING_STATE = (int)TabPageIndex.Monitor,
+            TAB_NO_DETAIL1 = (int)TabPageIndex.NormalSetting,
+            TAB_NO_DETAIL2 = (int)TabPageIndex.AdjustMode,
+            TAB_NO_IOPORT = (int)TabPageIndex.ConfirmationMonitor
+        }
+
+        // 言語の番号
+        public enum LANGUAGE_NO
+        {
+            ENGLISH = 0,
+            JAPANESE = 1,
+            CHINESE = 2
         }
 
         // 前面イオナイザー補正用正式表示のenum型

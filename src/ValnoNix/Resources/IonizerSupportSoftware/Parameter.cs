@@ -129,6 +129,8 @@ namespace IonizerSupportSoftware
 
                  new Infomation(false,false,false,false,0   ,0  ,0   ,0   ,1  ,"","" ,"" ,"","","","","","","","","",false,false,false,false),
                  new Infomation(false,false,false,false,0   ,0  ,0   ,0   ,1  ,"","" ,"" ,"","","","","","","","","",false,false,false,false),
+                 new Infomation(false,false,false,false,0   ,0  ,0   ,0   ,1  ,"","" ,"" ,"","","","","","","","","",false,false,false,false),
+                 new Infomation(false,false,false,false,0   ,0  ,0   ,0   ,1  ,"","" ,"" ,"","","","","","","","","",false,false,false,false),
                  new Infomation(false,false,false,false,0   ,0  ,0   ,0   ,1  ,"","" ,"" ,"","","","","","","","","",false,false,false,false)
         };
    
