@@ -114,6 +114,16 @@ namespace IonizerSupportSoftware {
 		private const int TAB_MAX = (int)TabPageIndex.Num;
 
 		//-----------------------------------
+		//　使用中のリソース(タイマー、シリアルポート)の解放
+		//-----------------------------------
+		protected override void Dispose(bool disposing) {
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		//-----------------------------------
 		//　デザイナ部品の生成
 		//-----------------------------------
 		private void InitializeComponent() {

@@ -503,9 +503,24 @@ namespace IonizerSupportSoftware
             transmit_command_line += crlf;
 
             transmit_retry = 0;
-            serialPort.Write(transmit_command_line);
             timeout_timer.Interval = command_model.timeout;
             timeout_timer.Start();
+            SerialWrite();
+        }
+
+        /// <summary>
+        /// コマンド文字列の書き込み
+        /// 書けない場合(ポートが無くなった等)は返信待ちタイムアウトで再送・切断する
+        /// </summary>
+        private void SerialWrite()
+        {
+            try
+            {
+                serialPort.Write(transmit_command_line);
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
@@ -586,8 +601,8 @@ namespace IonizerSupportSoftware
             if (transmit_retry < SerialTransmit.RETRY_VALUE)
             {
                 transmit_retry++;
-                serialPort.Write(transmit_command_line);
                 timeout_timer.Start();
+                SerialWrite();
             }
             else
             {
