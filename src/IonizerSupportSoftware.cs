@@ -470,7 +470,12 @@ namespace IonizerSupportSoftware
         /// </summary>
         private void WriteCommand()
         {
-            if (timeout_timer.Enabled || user_working)
+            //届いている返信は先に処理する
+            if (timeout_timer.Enabled)
+            {
+                serial_receive_timer_Tick(serial_send_timer, EventArgs.Empty);
+            }
+            if (timeout_timer.Enabled || user_working || !serial_transmit.CheckWriteCommand())
             {
                 return;
             }
