@@ -54,6 +54,14 @@ namespace IonizerSupportSoftware.Tests
 
         public bool Shown(string text) { return Boxes.Any(b => b.Contains(text)); }
 
+        /// <summary>Types a key into a box as its KeyPress handlers see it; true where they refuse it.</summary>
+        public bool KeyRefused(Control box, char key)
+        {
+            KeyPressEventArgs press = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", Any).Invoke(box, new object[] { press });
+            return press.Handled;
+        }
+
         public void SelectType(int index)
         {
             ComboBox box = Get<ComboBox>("TypeSelectComboBox");

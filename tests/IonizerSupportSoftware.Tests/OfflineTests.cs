@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -11,13 +10,6 @@ namespace IonizerSupportSoftware.Tests
     [TestFixture, Apartment(ApartmentState.STA), NonParallelizable]
     public class OfflineTests
     {
-        static bool Refused(Control box, char key)
-        {
-            KeyPressEventArgs press = new KeyPressEventArgs(key);
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { press });
-            return press.Handled;
-        }
-
         [Test]
         public void TheTypeDecidesWhichTabsOpenAndWhichParametersAreEnabled()
         {
@@ -51,10 +43,10 @@ namespace IonizerSupportSoftware.Tests
         {
             using (Ui ui = new Ui())
             {
-                Assert.IsTrue(Refused(ui.Parameter(11), 'a'));
-                Assert.IsTrue(Refused(ui.Parameter(11), '-'));
-                Assert.IsFalse(Refused(ui.Parameter(11), '7'));
-                Assert.IsFalse(Refused(ui.Parameter(11), '\b'));
+                Assert.IsTrue(ui.KeyRefused(ui.Parameter(11), 'a'));
+                Assert.IsTrue(ui.KeyRefused(ui.Parameter(11), '-'));
+                Assert.IsFalse(ui.KeyRefused(ui.Parameter(11), '7'));
+                Assert.IsFalse(ui.KeyRefused(ui.Parameter(11), '\b'));
 
                 ui.SelectType(1);
                 ui.Tab(Form1.TabPageIndex.NormalSetting);
@@ -64,8 +56,8 @@ namespace IonizerSupportSoftware.Tests
                 Assert.IsFalse(ui.Get<GroupBox[]>("Parameter_GroupBox")[Ui.Index(11)].Visible);
                 grid.CurrentCell = grid.Rows[1].Cells[1];
                 grid.BeginEdit(true);
-                Assert.IsTrue(Refused(grid.EditingControl, 'x'));
-                Assert.IsFalse(Refused(grid.EditingControl, '5'));
+                Assert.IsTrue(ui.KeyRefused(grid.EditingControl, 'x'));
+                Assert.IsFalse(ui.KeyRefused(grid.EditingControl, '5'));
                 grid.EndEdit();
 
                 ui.Click("DetailParameterChangeButton");
