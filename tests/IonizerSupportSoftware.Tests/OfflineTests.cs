@@ -33,6 +33,9 @@ namespace IonizerSupportSoftware.Tests
                 Assert.IsFalse(boxes[Ui.Index(140)].Enabled);
                 Assert.IsTrue(boxes[Ui.Index(11)].Enabled);
 
+                ui.Call("MonitorSelectButton_Click", null, System.EventArgs.Empty);
+                Assert.AreEqual((int)Form1.TabPageIndex.Monitor, ui.SelectedTab);
+                ui.Tab(Form1.TabPageIndex.NormalSetting);
                 ui.SelectType(0);
                 Assert.AreEqual((int)Form1.TabPageIndex.Monitor, ui.SelectedTab);
             }
