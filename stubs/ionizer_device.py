@@ -135,7 +135,7 @@ class Unit:
             if self.type != 1 or self.sensors not in ("1", "12") or self.alarm:
                 return self.ng(58)
             self.step = "wait"
-            self.events.append((time.time() + DELAY, "START"))
+            self.events = [(time.time() + DELAY, "START")]  # a new SREVISION restarts the wait
             return ["OK"]
         if cmd == "RVSET" and len(ops) == 1:
             if self.step != "start":
