@@ -597,11 +597,16 @@ namespace IonizerSupportSoftware
         /// <summary>
         /// 返信待ちTimer
         /// 返信が無ければ再送、RETRY_VALUE回を越えたら通信を切断
+        /// メッセージ表示中は返信を読まないので待ち続ける
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void timeout_timer_Tick(object sender, EventArgs e)
         {
+            if (user_working)
+            {
+                return;
+            }
             timeout_timer.Stop();
             if (transmit_retry < SerialTransmit.RETRY_VALUE)
             {

@@ -64,6 +64,26 @@ namespace IonizerSupportSoftware.Tests
         }
 
         [Test]
+        public void TheParameterListOpenWhileACommandIsInFlightKeepsTheLink()
+        {
+            using (Unit unit = new Unit("--sensors 1"))
+            using (Ui ui = new Ui())
+            {
+                Ready(ui, unit);
+                System.Windows.Forms.Timer timeout = ui.Get<System.Windows.Forms.Timer>("timeout_timer");
+                int received = unit.Count(l => true);
+                ui.WaitFor(() => timeout.Enabled && unit.Count(l => true) > received, "a command in flight");
+                ui.HoldUntil = System.DateTime.Now.AddSeconds(3);
+                ui.Click("CorrectionParameterCheckButton");
+                Assert.IsTrue(ui.Shown("Distance from sensor and ionizer"));
+                Assert.IsTrue(ui.Get<System.IO.Ports.SerialPort>("serialPort").IsOpen);
+                int monitor = unit.Count(l => l == "?ALLSENCLEAN");
+                ui.WaitFor(() => unit.Count(l => l == "?ALLSENCLEAN") > monitor + 1, "the monitor after the list");
+                Assert.IsFalse(ui.Shown("Communication cannot be verified."));
+            }
+        }
+
+        [Test]
         public void WithSensorsOneAndTwoTheUnitEndsThePassItself()
         {
             using (Unit unit = new Unit("--sensors 12 --values +0.25,+0.05,+0.03"))

@@ -37,6 +37,9 @@ namespace IonizerSupportSoftware.Tests
         /// <summary>Answers for the next boxes (a DialogResult) and file dialogs (a path); otherwise the first button.</summary>
         public void Answer(params object[] next) { foreach (object a in next) answers.Enqueue(a); }
 
+        /// <summary>Until then the boxes stay open, as a user reads them.</summary>
+        public DateTime HoldUntil;
+
         public void Click(string button)
         {
             Control control = Get<Control>(button);
@@ -105,7 +108,8 @@ namespace IonizerSupportSoftware.Tests
 
         void Respond(object sender, EventArgs e)
         {
-            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            if (DateTime.Now < HoldUntil) return;
+            foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 if (open == Form || !open.Visible) continue;
                 FieldInfo text = open.GetType().GetField("msgbox_text", Any);
