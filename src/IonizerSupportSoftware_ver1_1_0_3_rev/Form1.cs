@@ -140,6 +140,15 @@ namespace IonizerSupportSoftware {
 
 			//画面内容変更
 			this.Invoke(parameter_display_change_delegate, new object[] { false });
+
+			//詳細表示で変更した値を標準表示へ
+			int j = 0;
+			for(int i = 0; i < parameter_max_num; i++) {
+				if(parameter.infomation[i].alldisplayenable) {
+					Parameter_Data[i].Text = Convert.ToString(ParameterGrid.Rows[j].Cells[1].Value);
+					j++;
+				}
+			}
 		
 			//行数変更
 			Parameter_Data_TextChanged(sender, e);
@@ -171,6 +180,20 @@ namespace IonizerSupportSoftware {
 			string distance_or_time = Parameter_Data[distance_or_time_prmno_i].Text;
 			bool distance = (distance_or_time == "0");
 			bool time = (distance_or_time == "1");
+
+			//入力値を詳細表示と現パラ確認の同じパラメータへ
+			int j = 0;
+			for(int i = 0; i < parameter_max_num; i++) {
+				if(Parameter_Data[i] == sender) {
+					CorrectionParameter_Data[i].Text = Parameter_Data[i].Text;
+					if(parameter.infomation[i].alldisplayenable) {
+						ParameterGrid.Rows[j].Cells[1].Value = Parameter_Data[i].Text;
+					}
+				}
+				if(parameter.infomation[i].alldisplayenable) {
+					j++;
+				}
+			}
 
 			if(distance || time) {
 				//詳細表示中はグループボックスを出さない

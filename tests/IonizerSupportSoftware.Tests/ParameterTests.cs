@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -50,6 +52,38 @@ namespace IonizerSupportSoftware.Tests
                 Confirm(ui, "DetailParameterSendButton", "Transmission completed");
                 Assert.IsTrue(unit.Got("WPRM 11,700"));
                 Assert.AreEqual("700", ui.Parameter(11).Text);
+            }
+        }
+
+        [Test]
+        public void AValueTypedInTheStandardViewIsSavedAndConfirmed()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ionizer-" + System.Guid.NewGuid().ToString("N") + ".csv");
+            using (Ui ui = new Ui())
+            {
+                ui.SelectType(1);
+                ui.Tab(Form1.TabPageIndex.NormalSetting);
+                ui.Parameter(140).Text = "1500";
+                ui.Answer(DialogResult.Yes, file);
+                ui.Menu("saveToolStripMenuItem");
+                StringAssert.Contains("\n140,1500,\n", File.ReadAllText(file).Replace("\r", ""));
+                Assert.AreEqual("1500", ui.Get<TextBox[]>("CorrectionParameter_Data")[Ui.Index(140)].Text);
+            }
+            File.Delete(file);
+        }
+
+        [Test]
+        public void AValueSetInTheAdvancedViewIsInTheStandardView()
+        {
+            using (Ui ui = new Ui())
+            {
+                ui.SelectType(1);
+                ui.Tab(Form1.TabPageIndex.NormalSetting);
+                ui.Click("ParameterChangeButton");
+                DataGridView grid = ui.Get<DataGridView>("ParameterGrid");
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "145").Cells[1].Value = "120";
+                ui.Click("DetailParameterChangeButton");
+                Assert.AreEqual("120", ui.Parameter(145).Text);
             }
         }
 
