@@ -489,7 +489,10 @@ namespace IonizerSupportSoftware
                 {
                     Parameter_Data[GridScanIndex].Text = data;
                     CorrectionParameter_Data[GridScanIndex].Text = data;
-                    ParameterGrid.Rows[display_i].Cells[1].Value = data;
+                    if (parameter.infomation[GridScanIndex].alldisplayenable == true)
+                    {
+                        ParameterGrid.Rows[display_i].Cells[1].Value = data;
+                    }
                 }
                 else
                 {
@@ -560,13 +563,13 @@ namespace IonizerSupportSoftware
         {
             if (data != ng_data_text)
             {
+                ng_data_text = data;
                 if (common_data.GetLanguageChangeJadge() == true)
                 {
                     data = AlarmDisplayLanguageSet(data, set_language);
                 }
                 ErrorMessageLabel.Text = space_once + data + space_once + space_once + open_parentheses + space_once + DateTime.Now.ToString("HH:mm:ss )");
             }
-            ng_data_text = data;
         }
 
         /// <summary>

@@ -1457,7 +1457,6 @@ namespace IonizerSupportSoftware {
 			//--- 残留電圧入力欄 ---
 			this.CorrectionResidualVoltageTextBox.Text = TextLabelLanguage[RESIDUAL_INPUT_FRAME + 0, set_language];
 			this.CorrectionResidualVoltageTextBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],10, FontStyle.Regular);
-			this.CorrectionResidualVoltageTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CorrectionResidualVoltageTextBox_KeyPress);
 			this.CorrectionResidualVoltageLabel.Text = TextLabelLanguage[VOLTAGE_UNIT + 0, set_language];
 			this.CorrectionResidualVoltageLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],10, FontStyle.Regular);
 			//--- 初期化ボタン ---
@@ -1543,6 +1542,7 @@ namespace IonizerSupportSoftware {
 	            this.CorrectionResidualVoltageTextBox.Location = new System.Drawing.Point(CorrectionForcedTerminationButton.Location.X + buttonsize_x + buttonspace_x , buttonposition_y + 50);
 	            this.CorrectionResidualVoltageTextBox.Size = new System.Drawing.Size(70, 25);
 				this.CorrectionResidualVoltageTextBox.Enabled = false;
+				this.CorrectionResidualVoltageTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CorrectionResidualVoltageTextBox_KeyPress);
 				this.CorrectionResidualVoltageLabel.Name = "CorrectionResidualVoltageLabel";
 	            this.CorrectionResidualVoltageLabel.Location = new System.Drawing.Point(CorrectionForcedTerminationButton.Location.X + buttonsize_x + buttonspace_x + 70 , buttonposition_y + 50);
 				this.CorrectionResidualVoltageLabel.AutoSize = true;
@@ -1764,7 +1764,7 @@ namespace IonizerSupportSoftware {
 						this.CorrectionParameter_GroupBox[i].Location = new System.Drawing.Point(10, -25 + parameter_pos_Y * 41);
 						this.CorrectionParameter_Data[i].Location = new System.Drawing.Point(50, 15);
 						this.CorrectionParameter_Unit[i].Location = new System.Drawing.Point(100, 20);
-						this.CorrectionParameter_Range[i].Location = new System.Drawing.Point(100, 20);
+						this.CorrectionParameter_Range[i].Location = new System.Drawing.Point(150, 20);
 						this.CorrectionParameterEntirety_GroupBox.Controls.Add(this.CorrectionParameter_GroupBox[i]);
 						this.CorrectionParameter_GroupBox[i].Controls.Add(this.CorrectionParameter_Data[i]);
 						this.CorrectionParameter_GroupBox[i].Controls.Add(this.CorrectionParameter_Unit[i]);

@@ -801,7 +801,7 @@ namespace IonizerSupportSoftware
             TypeDisplaySetOnlyDelegate type_display_set = new TypeDisplaySetOnlyDelegate(TypeDisplaySetOnly);
             int j = 0;
             string[] word = new string[parameter_max_num];
-            string[,] read_temp = new string[2, parameter_max_num];
+            string[,] read_temp = new string[2, parameter_max_num + 3];    //タイトル + パラメータ + 補正データ2行
 
             //確認メッセージ
             DialogResult result = MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_LOAD, set_language],
@@ -947,12 +947,13 @@ namespace IonizerSupportSoftware
                     current_thread.FileName = current_thread.FileName + filter_csv1;
                 }
 
-                StreamWriter StreamWriterClass = new StreamWriter(current_thread.FileName);
+                StreamWriter StreamWriterClass = null;
 
                 string[] word = new string[2];
 
                 try
                 {
+                    StreamWriterClass = new StreamWriter(current_thread.FileName);
                     StreamWriterClass.WriteLine(SaveDataCsvTitle + "," + TypeSelectComboBox.Text.Substring(0, 1) + ",");
 
                     string utt_temp;
@@ -984,7 +985,10 @@ namespace IonizerSupportSoftware
                 }
                 catch
                 {
-                    StreamWriterClass.Close();
+                    if (StreamWriterClass != null)
+                    {
+                        StreamWriterClass.Close();
+                    }
                     MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.ERROR_SAVE, set_language],
                         MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1310,6 +1314,7 @@ namespace IonizerSupportSoftware
             //シリアル送信
             if (write_stop_request)
             {
+                serial_transmit.WriteCommandErase();    //止めるまでに積んだ書込みは送らない
                 //操作可能にする
                 this.Invoke(enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
                 MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.COM_PARAMETER_ERROR_NODATA, set_language],

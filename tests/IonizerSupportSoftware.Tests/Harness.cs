@@ -125,7 +125,8 @@ namespace IonizerSupportSoftware.Tests
                 if (dialog != null)
                 {
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = (string)answers.Dequeue();
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                    Button save = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog);
+                    open.BeginInvoke((Action)save.PerformClick); // posted: a box it opens (overwrite) is answered by a later tick
                     return;
                 }
             }

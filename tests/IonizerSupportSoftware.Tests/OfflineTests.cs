@@ -128,6 +128,13 @@ namespace IonizerSupportSoftware.Tests
                 Assert.IsTrue(ui.Shown("Not able to open the file."));
                 Assert.AreEqual("250", ui.Parameter(11).Text);
 
+                using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    ui.Answer(DialogResult.Yes, file);
+                    ui.Menu("saveToolStripMenuItem");
+                }
+                Assert.IsTrue(ui.Shown("Could not save"));
+
                 ui.Answer(DialogResult.Cancel);
                 ui.Menu("exitToolStripMenuItem");
                 Assert.IsTrue(ui.Shown("Will you save the parameter data?"));

@@ -95,7 +95,7 @@ namespace IonizerSupportSoftware.Tests
             {
                 ui.Connect(unit);
                 ui.Tab(Form1.TabPageIndex.NormalSetting);
-                ui.Parameter(11).Text = "";
+                ui.Parameter(140).Text = "";
                 ui.Answer(DialogResult.Yes);
                 ui.Click("ParameterSendButton");
                 Assert.IsTrue(ui.Shown("Transmit data is blank."));
