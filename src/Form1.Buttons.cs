@@ -78,7 +78,7 @@ namespace IonizerSupportSoftware {
 			
 
 			//確認メッセージ
-			if(QuestionConfirm(MessageSelectLanguage[18, set_language], MessageSelectLanguage[20, set_language]) == DialogResult.Yes) {
+			if(QuestionConfirm(MessageSelectLanguage[(int)MessageSelect.QuestionCheckTitle, set_language], MessageSelectLanguage[(int)MessageSelect.QuestionInitPrmDataMessage, set_language]) == DialogResult.Yes) {
 				//COMチェック
 				if(serialPort.IsOpen == true) {
 					//パラメータ送信フラグON/パラメータ受信フラグOFFにて動作
@@ -105,7 +105,7 @@ namespace IonizerSupportSoftware {
 			
 
 			//確認メッセージ
-			if(QuestionConfirm(MessageSelectLanguage[18, set_language], MessageSelectLanguage[20, set_language]) == DialogResult.Yes) {
+			if(QuestionConfirm(MessageSelectLanguage[(int)MessageSelect.QuestionCheckTitle, set_language], MessageSelectLanguage[(int)MessageSelect.QuestionInitPrmDataMessage, set_language]) == DialogResult.Yes) {
 				//COMチェック
 				if(serialPort.IsOpen == true) {
 					//パラメータ送信フラグON/パラメータ受信フラグOFFにて動作
@@ -145,7 +145,7 @@ namespace IonizerSupportSoftware {
 			int j = 0;
 			for(int i = 0; i < parameter_max_num; i++) {
 				if(parameter.infomation[i].alldisplayenable) {
-					Parameter_Data[i].Text = Convert.ToString(ParameterGrid.Rows[j].Cells[1].Value);
+					Parameter_Data[i].Text = Convert.ToString(ParameterGrid.Rows[j].Cells[(int)GRID_COLUMNS.NowData].Value);
 					j++;
 				}
 			}
@@ -187,7 +187,7 @@ namespace IonizerSupportSoftware {
 				if(Parameter_Data[i] == sender) {
 					CorrectionParameter_Data[i].Text = Parameter_Data[i].Text;
 					if(parameter.infomation[i].alldisplayenable) {
-						ParameterGrid.Rows[j].Cells[1].Value = Parameter_Data[i].Text;
+						ParameterGrid.Rows[j].Cells[(int)GRID_COLUMNS.NowData].Value = Parameter_Data[i].Text;
 					}
 				}
 				if(parameter.infomation[i].alldisplayenable) {
@@ -430,7 +430,7 @@ namespace IonizerSupportSoftware {
 			}
 			
 			//パラメータ内容表示MessageBox
-			MessageBox.Show(display_text, MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.None);
+			MessageBox.Show(display_text, MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.None);
 
 			//確認ボタン処理フラグOFF	
 			user_working = false;
@@ -484,7 +484,7 @@ namespace IonizerSupportSoftware {
 				//残留電圧設定ボタンを使用不可能に設定
 				this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_false, false});
 				//残留電圧未入力メッセージMessageBox
-				MessageBox.Show(MessageSelectLanguage[43, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.RevisionTemporaryNoDataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				//残留電圧設定ボタンを使用可能に設定
 				this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_true, true });
 
@@ -499,7 +499,7 @@ namespace IonizerSupportSoftware {
 						//残留電圧設定ボタンを使用不可能に設定
 						this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_false, false });
 						//残留電圧変換ミスメッセージMessageBox
-						MessageBox.Show(MessageSelectLanguage[37, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+						MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.RevisionStopMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
 						//残留電圧設定ボタンを使用可能に設定
 						this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_true, true });
 					}
@@ -560,7 +560,7 @@ namespace IonizerSupportSoftware {
 					//補正設定ボタンを使用不可能に設定
 					this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_false, false });
 					//補正未取得メッセージMessageBox
-					MessageBox.Show(MessageSelectLanguage[31, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.WritePrmDataEmptyMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Stop);
 					//補正設定ボタンを使用可能に設定
 					this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_true, true });
 				}
@@ -700,7 +700,7 @@ namespace IonizerSupportSoftware {
 				this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_false, false });
 
 				//エラーメッセージMessageBox
-				MessageBox.Show(MessageSelectLanguage[(int)message_select, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(MessageSelectLanguage[(int)message_select, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 				this.Invoke(all_enabed_timing_delegate, new object[] { CommonData.enaled_timing.timing_comset_true, true });
 

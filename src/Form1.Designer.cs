@@ -108,9 +108,9 @@ namespace IonizerSupportSoftware {
 		private const int GRID_HEADER_INPUT_UNIT = (int)TextLabel.ParameterGrid_InputUnit;
 		private const int GRID_HEADER_INPUT_RANGE = (int)TextLabel.ParameterGrid_Range;
 		private const int GRID_HEADER_ITEM = (int)TextLabel.ParameterGrid_Item;
-		private const int LANGUAGE_ENGLISH = 0;
-		private const int LANGUAGE_JAPANESE = 1;
-		private const int LANGUAGE_CHINESE = 2;
+		private const int LANGUAGE_ENGLISH = (int)LANGUAGE_NO.ENGLISH;
+		private const int LANGUAGE_JAPANESE = (int)LANGUAGE_NO.JAPANESE;
+		private const int LANGUAGE_CHINESE = (int)LANGUAGE_NO.CHINESE;
 		private const int TAB_MAX = (int)TabPageIndex.Num;
 
 		//-----------------------------------
@@ -593,18 +593,18 @@ namespace IonizerSupportSoftware {
 				this.tabControl.Size = new System.Drawing.Size(875, 420);
 				this.tabControl.TabStop = true;
 			}
-			this.tabPage[0].Text = TextLabelLanguage[TITLE_DESCHARGE_MONITOR + 0, set_language];
-			this.tabPage[0].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[3].Text = TextLabelLanguage[TITLE_PARAMETER_SELECT + 0, set_language];
-			this.tabPage[3].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[4].Text = TextLabelLanguage[TITLE_CORRECTION_EXECUTION + 0, set_language];
-			this.tabPage[4].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[5].Text = TextLabelLanguage[127, set_language];
-			this.tabPage[5].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[1].Text = TextLabelLanguage[TITLE_ERROR_HISTORY + 0, set_language];
-			this.tabPage[1].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[2].Text = TextLabelLanguage[TITLE_DETAIL_CHANGE + 0, set_language];
-			this.tabPage[2].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
+			this.tabPage[(int)TabPageIndex.Monitor].Text = TextLabelLanguage[TITLE_DESCHARGE_MONITOR + 0, set_language];
+			this.tabPage[(int)TabPageIndex.Monitor].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
+			this.tabPage[(int)TabPageIndex.NormalSetting].Text = TextLabelLanguage[TITLE_PARAMETER_SELECT + 0, set_language];
+			this.tabPage[(int)TabPageIndex.NormalSetting].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
+			this.tabPage[(int)TabPageIndex.AdjustMode].Text = TextLabelLanguage[TITLE_CORRECTION_EXECUTION + 0, set_language];
+			this.tabPage[(int)TabPageIndex.AdjustMode].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
+			this.tabPage[(int)TabPageIndex.DetailSetting].Text = TextLabelLanguage[(int)TextLabel.TabPage_DetailSetting, set_language];
+			this.tabPage[(int)TabPageIndex.DetailSetting].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
+			this.tabPage[(int)TabPageIndex.ErrorHistory].Text = TextLabelLanguage[TITLE_ERROR_HISTORY + 0, set_language];
+			this.tabPage[(int)TabPageIndex.ErrorHistory].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
+			this.tabPage[(int)TabPageIndex.ConfirmationMonitor].Text = TextLabelLanguage[TITLE_DETAIL_CHANGE + 0, set_language];
+			this.tabPage[(int)TabPageIndex.ConfirmationMonitor].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 			//
 			for(i = 0;i < TAB_MAX;i++) { 
 				this.tabPage[i].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
@@ -676,10 +676,10 @@ namespace IonizerSupportSoftware {
 				this.ParameterTime_RadioButton.BackColor = System.Drawing.Color.Wheat;
 				this.ParameterTime_RadioButton.Click += new System.EventHandler(this.ParameterTimeRadioButton_Click);
 				//
-				tabPage[3].Controls.Add(this.ParameterSendButton);
-				tabPage[3].Controls.Add(this.ParameterReceiveButton);
-				tabPage[3].Controls.Add(this.ParameterInitButton);
-				tabPage[3].Controls.Add(this.ParameterChangeButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.ParameterSendButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.ParameterReceiveButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.ParameterInitButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.ParameterChangeButton);
 			}
 			//
 			for(i = 0;i < parameter_max_num;i++) {
@@ -781,7 +781,7 @@ namespace IonizerSupportSoftware {
 						this.Parameter_Init[i].Location = new System.Drawing.Point(10, 50);
 						this.Parameter_Range[i].Location = new System.Drawing.Point(80, 50);
 	        			this.Parameter_GroupBox[i].BackColor = Color.Wheat;
-						tabPage[3].Controls.Add(this.Parameter_GroupBox[i]);
+						tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.Parameter_GroupBox[i]);
 						this.Parameter_GroupBox[i].Controls.Add(this.Parameter_Data[i]);
 						this.Parameter_GroupBox[i].Controls.Add(this.Parameter_Init[i]);
 						this.Parameter_GroupBox[i].Controls.Add(this.Parameter_Unit[i]);
@@ -850,8 +850,8 @@ namespace IonizerSupportSoftware {
 				DischrageTimeClearButton.AutoSize = true;
 				DischrageTimeClearButton.Enabled = false;
 				//
-				tabPage[0].Controls.Add(DischrageTimePanel);
-				tabPage[0].Controls.Add(DischrageTimeClearButton);
+				tabPage[(int)TabPageIndex.Monitor].Controls.Add(DischrageTimePanel);
+				tabPage[(int)TabPageIndex.Monitor].Controls.Add(DischrageTimeClearButton);
 				DischrageTimePanel.Controls.Add(DischrageTimeTitleLabel);
 				DischrageTimePanel.Controls.Add(DischrageTimeTimerLabel);
 				//
@@ -873,7 +873,7 @@ namespace IonizerSupportSoftware {
 				ChargingVoltageGroupBox.Location = new System.Drawing.Point(10 , 80);
 				ChargingVoltageGroupBox.Size = new System.Drawing.Size(845, 120);
 				//
-				tabPage[0].Controls.Add(ChargingVoltageGroupBox);
+				tabPage[(int)TabPageIndex.Monitor].Controls.Add(ChargingVoltageGroupBox);
 			}
 			//
 			Sensor1Panel.BackColor = Color.Salmon;
@@ -1039,9 +1039,9 @@ namespace IonizerSupportSoftware {
 				this.IoPortHvoffNameGroupBox.Location = new System.Drawing.Point(480, 60);
 	            this.IoPortHvoffNameGroupBox.Size = new System.Drawing.Size(150, 100);
 				//
-				tabPage[2].Controls.Add(this.IoPortPianoSwitchGroupBox);
-				tabPage[2].Controls.Add(this.IoPortLedStetasGroupBox);
-				tabPage[2].Controls.Add(this.IoPortIOGroupBox);
+				tabPage[(int)TabPageIndex.ConfirmationMonitor].Controls.Add(this.IoPortPianoSwitchGroupBox);
+				tabPage[(int)TabPageIndex.ConfirmationMonitor].Controls.Add(this.IoPortLedStetasGroupBox);
+				tabPage[(int)TabPageIndex.ConfirmationMonitor].Controls.Add(this.IoPortIOGroupBox);
 				//
 				this.IoPortIOGroupBox.Controls.Add(this.IoPortCheckNameGroupBox);
 				this.IoPortIOGroupBox.Controls.Add(this.IoPortAlarmNameGroupBox);
@@ -1073,29 +1073,29 @@ namespace IonizerSupportSoftware {
 			this.IoPortSigOutNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
 			this.IoPortHvoffNameLabel.Text = TextLabelLanguage[SIGNAL_OFF + 0, set_language];
 			this.IoPortHvoffNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortCheckOnRadioButton.Text = TextLabelLanguage[48, set_language];
+			this.IoPortCheckOnRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortCheckOn, set_language];
 			this.IoPortCheckOnRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortCheckOffRadioButton.Text = TextLabelLanguage[49, set_language];
+			this.IoPortCheckOffRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortCheckOff, set_language];
 			this.IoPortCheckOffRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortCheckNormalRadioButton.Text = TextLabelLanguage[50, set_language];
+			this.IoPortCheckNormalRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortCheckNormal, set_language];
 			this.IoPortCheckNormalRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortAlarmOnRadioButton.Text = TextLabelLanguage[51, set_language];
+			this.IoPortAlarmOnRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortAlarmOn, set_language];
 			this.IoPortAlarmOnRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortAlarmOffRadioButton.Text = TextLabelLanguage[52, set_language];
+			this.IoPortAlarmOffRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortAlarmOff, set_language];
 			this.IoPortAlarmOffRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortAlarmNormalRadioButton.Text = TextLabelLanguage[53, set_language];
+			this.IoPortAlarmNormalRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortAlarmNormal, set_language];
 			this.IoPortAlarmNormalRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortSigOutOnRadioButton.Text = TextLabelLanguage[54, set_language];
+			this.IoPortSigOutOnRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortSigOutOn, set_language];
 			this.IoPortSigOutOnRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortSigOutOffRadioButton.Text = TextLabelLanguage[55, set_language];
+			this.IoPortSigOutOffRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortSigOutOff, set_language];
 			this.IoPortSigOutOffRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortSigOutNormalRadioButton.Text = TextLabelLanguage[56, set_language];
+			this.IoPortSigOutNormalRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortSigOutNormal, set_language];
 			this.IoPortSigOutNormalRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortHvoffOnRadioButton.Text = TextLabelLanguage[57, set_language];
+			this.IoPortHvoffOnRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortHvoffOn, set_language];
 			this.IoPortHvoffOnRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortHvoffOffRadioButton.Text = TextLabelLanguage[58, set_language];
+			this.IoPortHvoffOffRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortHvoffOff, set_language];
 			this.IoPortHvoffOffRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.IoPortHvoffNormalRadioButton.Text = TextLabelLanguage[59, set_language];
+			this.IoPortHvoffNormalRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortHvoffNormal, set_language];
 			this.IoPortHvoffNormalRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//
 			if(first_display) {
@@ -1336,10 +1336,10 @@ namespace IonizerSupportSoftware {
 				this.ErrorHistoryInstructionLabel.TextAlign = ContentAlignment.MiddleCenter;
 				this.ErrorHistoryInstructionLabel.Location = new System.Drawing.Point(5 , howtoposition_y);
 				//
-				tabPage[1].Controls.Add(this.ErrorHistoryInitButton);
-				tabPage[1].Controls.Add(this.ErrorHistoryReadButton);
-				tabPage[1].Controls.Add(this.ErrorHistoryTextBox);
-				tabPage[1].Controls.Add(this.ErrorHistoryInstructionLabel);
+				tabPage[(int)TabPageIndex.ErrorHistory].Controls.Add(this.ErrorHistoryInitButton);
+				tabPage[(int)TabPageIndex.ErrorHistory].Controls.Add(this.ErrorHistoryReadButton);
+				tabPage[(int)TabPageIndex.ErrorHistory].Controls.Add(this.ErrorHistoryTextBox);
+				tabPage[(int)TabPageIndex.ErrorHistory].Controls.Add(this.ErrorHistoryInstructionLabel);
 				//
 				this.ErrorHistoryInitButton.Click += new System.EventHandler(this.ErrorHistoryInitButton_Click);
 				this.ErrorHistoryReadButton.Click += new System.EventHandler(this.ErrorHistoryReadButton_Click);
@@ -1412,11 +1412,11 @@ namespace IonizerSupportSoftware {
 				this.CorrectionPreparationMessage3Label.TextAlign = ContentAlignment.MiddleLeft;
 				this.CorrectionPreparationMessage3Label.AutoSize = true;
 				//
-				tabPage[4].Controls.Add(this.CorrectionReadSensorTypeButton);
-				tabPage[4].Controls.Add(this.CorrectionPreparationMessage1Label);
-				tabPage[4].Controls.Add(this.CorrectionPreparationMessage2Label);
-				tabPage[4].Controls.Add(this.CorrectionPreparationMessage3Label);
-				tabPage[4].Controls.Add(this.CorrectionTitleGroupBox);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionReadSensorTypeButton);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionPreparationMessage1Label);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionPreparationMessage2Label);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionPreparationMessage3Label);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionTitleGroupBox);
 				//
 				this.CorrectionTitleGroupBox.Controls.Add(this.Correction1TitleLabel);
 				this.CorrectionTitleGroupBox.Controls.Add(this.Correction2TitleLabel);
@@ -1439,7 +1439,7 @@ namespace IonizerSupportSoftware {
 	            this.CorrectionDisplayGroupBox.Location = new System.Drawing.Point(10, 110);
 	            this.CorrectionDisplayGroupBox.Size = new System.Drawing.Size(630, 160);
 				//
-				tabPage[4].Controls.Add(this.CorrectionActionGroupBox);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionActionGroupBox);
 				this.CorrectionActionGroupBox.Controls.Add(this.CorrectionDisplayGroupBox);
 			}
 			//--- パラメータチェックボタン ---
@@ -1463,7 +1463,7 @@ namespace IonizerSupportSoftware {
 			this.CorrectionInitialButton.Text = TextLabelLanguage[CALIBRATION_INITIALIZE_BUTTON + 0, set_language];
 			this.CorrectionInitialButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 実行経過表示 ---
-			this.CorrectionProgress1Label.Text = TextLabelLanguage[79, set_language];
+			this.CorrectionProgress1Label.Text = TextLabelLanguage[(int)TextLabel.Label_CorrectionProgress1, set_language];
 			this.CorrectionProgress1Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
 			this.CorrectionProgress2Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INPUT + 0, set_language];
 			this.CorrectionProgress2Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
@@ -1687,7 +1687,7 @@ namespace IonizerSupportSoftware {
 				this.CorrectionParameterEntirety_GroupBox.Size = new System.Drawing.Size(290, 390);
 				this.CorrectionParameterEntirety_GroupBox.Location = new System.Drawing.Point(570, 5);
 				this.CorrectionParameterEntirety_GroupBox.Visible = false;
-				tabPage[4].Controls.Add(this.CorrectionParameterEntirety_GroupBox);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionParameterEntirety_GroupBox);
 			}
 	        //
 			parameter_pos_Y = 1;
@@ -1783,19 +1783,19 @@ namespace IonizerSupportSoftware {
 				this.CorrectionReadGroupBox.Name = "CorrectionReadGroupBox";
 				this.CorrectionReadGroupBox.Location = new System.Drawing.Point(670, 150);
 				this.CorrectionReadGroupBox.Size = new System.Drawing.Size(170, 190);
-				tabPage[4].Controls.Add(this.CorrectionReadGroupBox);
+				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionReadGroupBox);
 			}
 			//--- 放電時の残留電圧 ---
 			this.CorrectionReadVoltageLabelLabel.Text = TextLabelLanguage[RESIDUAL_VOLTAGE_AT_DISCHRAGING + 0, set_language];
 			this.CorrectionReadVoltageLabelLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			this.CorrectionReadVoltageLabelData.Text = TextLabelLanguage[INIT_VALUE + 0, set_language];
 			this.CorrectionReadVoltageLabelData.Font = new Font(numeric_data_font,9, FontStyle.Regular);
-			this.CorrectionReadVoltageLabelUnit.Text = TextLabelLanguage[101, set_language];
+			this.CorrectionReadVoltageLabelUnit.Text = TextLabelLanguage[(int)TextLabel.Label_CorrectionReadVoltageUnit, set_language];
 			this.CorrectionReadVoltageLabelUnit.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 基準DUTY値 ---
 			this.CorrectionReadDutyLabelLabel.Text = TextLabelLanguage[BASED_DUTY_VALUE + 0, set_language];
 			this.CorrectionReadDutyLabelLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.CorrectionReadDutyLabelData.Text = TextLabelLanguage[103, set_language];
+			this.CorrectionReadDutyLabelData.Text = TextLabelLanguage[(int)TextLabel.Label_CorrectionReadDutyData, set_language];
 			this.CorrectionReadDutyLabelData.Font = new Font(numeric_data_font,9, FontStyle.Regular);
 			//--- 補正データ読込ボタン ---
 			this.CorrectionReadRevisionDataButton.Text = TextLabelLanguage[READ_CORRECTION_DATA + 0, set_language];
@@ -1866,7 +1866,7 @@ namespace IonizerSupportSoftware {
 			this.DetailParameterReceiveButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			this.DetailParameterInitButton.Text = TextLabelLanguage[PARAM_INIT + 0, set_language];
 			this.DetailParameterInitButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.DetailParameterChangeButton.Text = TextLabelLanguage[14, set_language];
+			this.DetailParameterChangeButton.Text = TextLabelLanguage[(int)TextLabel.Button_DetailParameter_ChangeMonitor, set_language];
 			this.DetailParameterChangeButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//
 			if(first_display) {
@@ -1907,10 +1907,10 @@ namespace IonizerSupportSoftware {
 				this.DetailParameterChangeButton.Visible = false;
 				this.DetailParameterChangeButton.Enabled = true;
 				//
-				tabPage[3].Controls.Add(this.DetailParameterSendButton);
-				tabPage[3].Controls.Add(this.DetailParameterReceiveButton);
-				tabPage[3].Controls.Add(this.DetailParameterInitButton);
-				tabPage[3].Controls.Add(this.DetailParameterChangeButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterSendButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterReceiveButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterInitButton);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterChangeButton);
 			}
 			this.DetailParameterMessageLabel.Text = TextLabelLanguage[SELECT_PARAMETER + 0, set_language];
 			this.DetailParameterMessageLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 11, FontStyle.Bold);
@@ -1921,7 +1921,7 @@ namespace IonizerSupportSoftware {
 				this.DetailParameterMessageLabel.AutoSize = true;
 				this.DetailParameterMessageLabel.Visible = false;
 				//
-				tabPage[3].Controls.Add(this.DetailParameterMessageLabel);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterMessageLabel);
 			}
 			//
 			//-----------------------------------
@@ -1953,16 +1953,16 @@ namespace IonizerSupportSoftware {
 				allselect_pos_Y=0;
 				for(i = 0;i < parameter_max_num;i++) {
 					if(parameter.infomation[i].alldisplayenable) {
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[0].Value = parameter.infomation[i].prmno;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[1].Value = parameter.infomation[i].initial_value;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[3].Value = parameter.infomation[i].initial_value;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[4].Value = parameter.infomation[i].input_unit;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.No].Value = parameter.infomation[i].prmno;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.NowData].Value = parameter.infomation[i].initial_value;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Initial].Value = parameter.infomation[i].initial_value;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.InputUnit].Value = parameter.infomation[i].input_unit;
 						allselect_pos_Y++;
 					}
 				}
 				//
 				this.ParameterGrid.RowHeadersVisible = false;
-				tabPage[3].Controls.Add(this.ParameterGrid);
+				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.ParameterGrid);
 				//
 	            foreach (DataGridViewColumn c in this.ParameterGrid.Columns) 
 					c.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;	//ソート禁止
@@ -1980,71 +1980,71 @@ namespace IonizerSupportSoftware {
 				//
 				this.ParameterGrid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(ParameterGrid_EditingControlShowing);
 				//
-				this.ParameterGrid.Columns[0].DefaultCellStyle.BackColor = Color.Wheat;
-				this.ParameterGrid.Columns[2].DefaultCellStyle.BackColor = Color.Wheat;
-				this.ParameterGrid.Columns[3].DefaultCellStyle.BackColor = Color.Wheat;
-				this.ParameterGrid.Columns[4].DefaultCellStyle.BackColor = Color.Wheat;
-				this.ParameterGrid.Columns[5].DefaultCellStyle.BackColor = Color.Wheat;
-				this.ParameterGrid.Columns[6].DefaultCellStyle.BackColor = Color.Wheat;
+				this.ParameterGrid.Columns[(int)GRID_COLUMNS.No].DefaultCellStyle.BackColor = Color.Wheat;
+				this.ParameterGrid.Columns[(int)GRID_COLUMNS.Value].DefaultCellStyle.BackColor = Color.Wheat;
+				this.ParameterGrid.Columns[(int)GRID_COLUMNS.Initial].DefaultCellStyle.BackColor = Color.Wheat;
+				this.ParameterGrid.Columns[(int)GRID_COLUMNS.InputUnit].DefaultCellStyle.BackColor = Color.Wheat;
+				this.ParameterGrid.Columns[(int)GRID_COLUMNS.Range].DefaultCellStyle.BackColor = Color.Wheat;
+				this.ParameterGrid.Columns[(int)GRID_COLUMNS.Item].DefaultCellStyle.BackColor = Color.Wheat;
 	        }
 			//
 			allselect_pos_Y = 0;
-			this.ParameterGrid.Columns[0].HeaderText = TextLabelLanguage[GRID_HEADER_NO + 0, set_language];
-			this.ParameterGrid.Columns[1].HeaderText = TextLabelLanguage[GRID_HEADER_NOW_VALUE + 0, set_language];
-			this.ParameterGrid.Columns[2].HeaderText = TextLabelLanguage[GRID_HEADER_UNIT + 0, set_language];
-			this.ParameterGrid.Columns[3].HeaderText = TextLabelLanguage[GRID_HEADER_INITIAL_VALUE + 0, set_language];
-			this.ParameterGrid.Columns[4].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_UNIT + 0, set_language];
-			this.ParameterGrid.Columns[5].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_RANGE + 0, set_language];
-			this.ParameterGrid.Columns[6].HeaderText = TextLabelLanguage[GRID_HEADER_ITEM + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.No].HeaderText = TextLabelLanguage[GRID_HEADER_NO + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.NowData].HeaderText = TextLabelLanguage[GRID_HEADER_NOW_VALUE + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Value].HeaderText = TextLabelLanguage[GRID_HEADER_UNIT + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Initial].HeaderText = TextLabelLanguage[GRID_HEADER_INITIAL_VALUE + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.InputUnit].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_UNIT + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Range].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_RANGE + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Item].HeaderText = TextLabelLanguage[GRID_HEADER_ITEM + 0, set_language];
 			for(i = 0;i < parameter_max_num;i++) {
 				if(parameter.infomation[i].alldisplayenable) {
 					switch(set_language) {
 					case LANGUAGE_ENGLISH:
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[2].Value = parameter.infomation[i].units_Eng;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[6].Value = parameter.infomation[i].toolTipText_Eng;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Value].Value = parameter.infomation[i].units_Eng;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Item].Value = parameter.infomation[i].toolTipText_Eng;
 						if(parameter.infomation[i].caserange) {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range1_Eng) + "    " +
 																				Convert.ToString(parameter.infomation[i].maximum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range2_Eng);
 						} else {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
 						}
 						break;
 					case LANGUAGE_JAPANESE:
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[2].Value = parameter.infomation[i].units_Jp;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[6].Value = parameter.infomation[i].toolTipText_Jp;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Value].Value = parameter.infomation[i].units_Jp;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Item].Value = parameter.infomation[i].toolTipText_Jp;
 						if(parameter.infomation[i].caserange) {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range1_Jp) + "    " +
 																				Convert.ToString(parameter.infomation[i].maximum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range2_Jp);
 						} else {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
 						}
 						break;
 					case LANGUAGE_CHINESE:
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[2].Value = parameter.infomation[i].units_Ch;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[6].Value = parameter.infomation[i].toolTipText_Ch;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Value].Value = parameter.infomation[i].units_Ch;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Item].Value = parameter.infomation[i].toolTipText_Ch;
 						if(parameter.infomation[i].caserange) {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range1_Ch) + "    " +
 																				Convert.ToString(parameter.infomation[i].maximum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range2_Ch);
 						} else {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
 						}
 						break;
 					default:
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[2].Value = parameter.infomation[i].units_Eng;
-						this.ParameterGrid.Rows[allselect_pos_Y].Cells[6].Value = parameter.infomation[i].toolTipText_Eng;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Value].Value = parameter.infomation[i].units_Eng;
+						this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Item].Value = parameter.infomation[i].toolTipText_Eng;
 						if(parameter.infomation[i].caserange) {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range1_Eng) + "    " +
 																				Convert.ToString(parameter.infomation[i].maximum_value) + " : " + 
 																				Convert.ToString(parameter.infomation[i].range2_Eng);
 						} else {
-							this.ParameterGrid.Rows[allselect_pos_Y].Cells[5].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
+							this.ParameterGrid.Rows[allselect_pos_Y].Cells[(int)GRID_COLUMNS.Range].Value = Convert.ToString(parameter.infomation[i].minimum_value) + " - " + Convert.ToString(parameter.infomation[i].maximum_value);
 						}
 						break;
 					}

@@ -23,78 +23,78 @@ namespace IonizerSupportSoftware
             switch (data)
             {
                 case "0":
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = false;
-                    tab_cancel[2] = false;
-                    tab_cancel[3] = false;
-                    tab_cancel[4] = false;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = false;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = false;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = false;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = false;
                     break;
                 case "1":
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = true;
-                    tab_cancel[2] = true;
-                    tab_cancel[3] = true;
-                    tab_cancel[4] = true;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = true;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = true;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = true;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = true;
                     break;
                 case "2":
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = true;
-                    tab_cancel[2] = true;
-                    tab_cancel[3] = true;
-                    tab_cancel[4] = false;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = true;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = true;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = true;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = false;
                     break;
                 case "3":
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = true;
-                    tab_cancel[2] = true;
-                    tab_cancel[3] = false;
-                    tab_cancel[4] = false;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = true;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = true;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = false;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = false;
                     break;
                 case "PortClose":
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = true;
-                    tab_cancel[2] = true;
-                    tab_cancel[3] = true;
-                    tab_cancel[4] = false;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = true;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = true;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = true;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = false;
                     break;
                 case "PortCloseTabStay":
-                    tab_cancel[4] = false;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = false;
                     break;
                 case "DetailStart":
-                    tab_cancel[0] = false;
-                    tab_cancel[1] = false;
-                    tab_cancel[2] = false;
-                    tab_cancel[3] = false;
-                    tab_cancel[4] = true;
+                    tab_cancel[(int)TabPageIndex.Monitor] = false;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = false;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = false;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = false;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = true;
                     break;
                 case "DetailEnd":
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = true;
-                    tab_cancel[2] = true;
-                    tab_cancel[3] = true;
-                    tab_cancel[4] = true;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = true;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = true;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = true;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = true;
                     break;
                 default:
                     //上のcase文以外(エラー含む)で呼ばれた時のもの
-                    tab_cancel[0] = true;
-                    tab_cancel[1] = true;
-                    tab_cancel[2] = true;
-                    tab_cancel[3] = false;
-                    tab_cancel[4] = false;
+                    tab_cancel[(int)TabPageIndex.Monitor] = true;
+                    tab_cancel[(int)TabPageIndex.ErrorHistory] = true;
+                    tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = true;
+                    tab_cancel[(int)TabPageIndex.NormalSetting] = false;
+                    tab_cancel[(int)TabPageIndex.AdjustMode] = false;
                     break;
             }
 
             //通信中でなければ一部のタブは選択不可
             if (!serialPort.IsOpen)
             {
-                tab_cancel[2] = false;
-                tab_cancel[4] = false;
+                tab_cancel[(int)TabPageIndex.ConfirmationMonitor] = false;
+                tab_cancel[(int)TabPageIndex.AdjustMode] = false;
             }
 
             //キャンセルフラグがTrueでない場合、タブ1に戻る
             if (!tab_cancel[tabControl.SelectedIndex])
             {
-                tabControl.SelectedIndex = 0;
+                tabControl.SelectedIndex = (int)TabPageIndex.Monitor;
             }
         }
 
@@ -349,7 +349,7 @@ namespace IonizerSupportSoftware
                         break;
                     default:
                         this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[ERROR_HISTORY_MAX, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_true, true);
                         break;
                 }
@@ -460,7 +460,7 @@ namespace IonizerSupportSoftware
 
                 //Messagebox前の遅延解除  OFF
                 this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_false, false);
-                MessageBox.Show(MessageSelectLanguage[27, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.DataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 //Messagebox後の遅延解除  ON
                 this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_true, true);
             }
@@ -491,7 +491,7 @@ namespace IonizerSupportSoftware
                     CorrectionParameter_Data[GridScanIndex].Text = data;
                     if (parameter.infomation[GridScanIndex].alldisplayenable == true)
                     {
-                        ParameterGrid.Rows[display_i].Cells[1].Value = data;
+                        ParameterGrid.Rows[display_i].Cells[(int)GRID_COLUMNS.NowData].Value = data;
                     }
                 }
                 else
@@ -501,7 +501,7 @@ namespace IonizerSupportSoftware
 
                     //Messagebox前の遅延解除  OFF
                     this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_false, false);
-                    MessageBox.Show(MessageSelectLanguage[ERROR_HISTORY_MAX, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                     //Messagebox後の遅延解除  ON
                     this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_true, true);
                     transmit_set_ng_data = true;
@@ -533,7 +533,7 @@ namespace IonizerSupportSoftware
 
                 //Messagebox前の遅延解除  OFF
                 this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_false, false);
-                MessageBox.Show(MessageSelectLanguage[27, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.DataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 //Messagebox後の遅延解除  ON
                 this.Invoke(allenabedtiming, CommonData.enaled_timing.timing_comset_true, true);
             }

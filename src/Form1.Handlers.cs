@@ -783,7 +783,7 @@ namespace IonizerSupportSoftware
                         CorrectionParameter_Data[GridScanIndex].Text = Convert.ToString(parameter.infomation[GridScanIndex].initial_value);
                         if (parameter.infomation[GridScanIndex].alldisplayenable)
                         {
-                            ParameterGrid.Rows[j].Cells[1].Value = parameter.infomation[GridScanIndex].initial_value;
+                            ParameterGrid.Rows[j].Cells[(int)GRID_COLUMNS.NowData].Value = parameter.infomation[GridScanIndex].initial_value;
                             j++;
                         }
                     }
@@ -864,7 +864,7 @@ namespace IonizerSupportSoftware
                                         {
                                             Parameter_Data[GridScanIndex].Text = read_temp[1, j];
                                             CorrectionParameter_Data[GridScanIndex].Text = read_temp[1, j];
-                                            ParameterGrid.Rows[j - 1].Cells[1].Value = Convert.ToInt32(read_temp[1, j]);
+                                            ParameterGrid.Rows[j - 1].Cells[(int)GRID_COLUMNS.NowData].Value = Convert.ToInt32(read_temp[1, j]);
                                             j++;
                                         }
                                     }
@@ -960,8 +960,8 @@ namespace IonizerSupportSoftware
                     //データファイルに書き込む
                     for (GridScanIndex = 0; GridScanIndex < ParameterGrid.RowCount; GridScanIndex++)
                     {
-                        word[0] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[0].Value);
-                        word[1] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[1].Value) + ",";
+                        word[0] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[(int)GRID_COLUMNS.No].Value);
+                        word[1] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[(int)GRID_COLUMNS.NowData].Value) + ",";
                         utt_temp = string.Join(",", word);
 
                         StreamWriterClass.WriteLine(utt_temp);
@@ -1278,12 +1278,12 @@ namespace IonizerSupportSoftware
                                 write_temp = Convert.ToInt32(Parameter_Data[GridScanIndex].Text);
                                 break;
                             case PARAMETER_RANGE_KIND.Detail:
-                                string temp_text = Convert.ToString(ParameterGrid.Rows[j].Cells[1].Value);
+                                string temp_text = Convert.ToString(ParameterGrid.Rows[j].Cells[(int)GRID_COLUMNS.NowData].Value);
                                 if (temp_text == "")
                                 {
                                     write_stop_request = true;
                                 }
-                                write_temp = Convert.ToInt32(ParameterGrid.Rows[j].Cells[1].Value);
+                                write_temp = Convert.ToInt32(ParameterGrid.Rows[j].Cells[(int)GRID_COLUMNS.NowData].Value);
                                 break;
                             default:
                                 write_temp = Convert.ToInt32(Parameter_Data[GridScanIndex].Text);

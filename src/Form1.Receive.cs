@@ -153,7 +153,7 @@ namespace IonizerSupportSoftware
                         message_output = false;
                         normal_next_ng_display = true;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[27, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.DataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                     }
@@ -177,18 +177,18 @@ namespace IonizerSupportSoftware
                         int number;
                         if (init_prm_start == true)
                         {
-                            number = 24;
+                            number = (int)MessageSelect.CompleteInitPrmDataMessage;
                         }
                         else if (write_prm_start == true)
                         {
-                            number = 23;
+                            number = (int)MessageSelect.CompleteSendPrmDataMessage;
                         }
                         else
                         {
-                            number = 25;
+                            number = (int)MessageSelect.CompleteReadPrmDataMessage;
                         }
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[number, set_language], MessageSelectLanguage[22, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(MessageSelectLanguage[number, set_language], MessageSelectLanguage[(int)MessageSelect.CompleteTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_port_open, true);
@@ -208,7 +208,7 @@ namespace IonizerSupportSoftware
                         WriteCommandClear();
                         message_output = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[29, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.WritePrmDataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_port_open, true);
@@ -230,7 +230,7 @@ namespace IonizerSupportSoftware
                         normal_next_ng_display = true;
                         message_output = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[27, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.DataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_port_open, true);
@@ -256,7 +256,7 @@ namespace IonizerSupportSoftware
                             WriteCommandClear();
                         }
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[25, set_language], MessageSelectLanguage[22, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.CompleteReadPrmDataMessage, set_language], MessageSelectLanguage[(int)MessageSelect.CompleteTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_port_open, true);
@@ -274,7 +274,7 @@ namespace IonizerSupportSoftware
                         normal_next_ng_display = true;
                         message_output = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[27, set_language], MessageSelectLanguage[26, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.DataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.ImpossibleSituationTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_port_open, true);
@@ -286,7 +286,7 @@ namespace IonizerSupportSoftware
                         Invoke(transmit_bar_change, false);
                         user_working = true;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[24, set_language], MessageSelectLanguage[22, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.CompleteInitPrmDataMessage, set_language], MessageSelectLanguage[(int)MessageSelect.CompleteTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         bar_timer.Stop();
                         Invoke(transmit_bar_change, false);
@@ -379,7 +379,7 @@ namespace IonizerSupportSoftware
                     {
                         user_working = true;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[37, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.RevisionStopMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         Invoke(correction_display, CommonData.select_type_sensor.TypeAnalyzerSensorType_010, CommonData.correction_stetas.stetas_standby);
                         Invoke(correction_moji_display, CommonData.correction_moji.moji_wait_start);
@@ -426,7 +426,7 @@ namespace IonizerSupportSoftware
                     else if (receive_data.Contains(":") == true)
                     {
                         error_message_output(receive_data, true);      //認識あれば付加する
-                        if (receive_data.Substring(0, 2) != Convert.ToString(0x35))
+                        if (receive_data.Substring(0, 2) != Convert.ToString((int)AlarmCorrection.RemainderRunning))
                         {
                             Invoke(read_ionizer_before_monitor, false);
                             Invoke(monitor_timer_on_off, true);
@@ -440,7 +440,7 @@ namespace IonizerSupportSoftware
                     {
                         user_working = true;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[39, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.RevisionEndMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         Invoke(correction_display, CommonData.select_type_sensor.TypeAnalyzerSensorType_010, CommonData.correction_stetas.stetas_standby);
                         Invoke(correction_moji_display, CommonData.correction_moji.moji_wait_start);
@@ -463,7 +463,7 @@ namespace IonizerSupportSoftware
                         serial_transmit.WriteCommandErase();
                         WriteCommandClear();
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[42, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.RevisionTemporarySetParameterErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                     }
@@ -487,7 +487,7 @@ namespace IonizerSupportSoftware
                         serial_transmit.WriteCommandErase();
                         WriteCommandClear();
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[29, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MessageSelectLanguage[(int)MessageSelect.WritePrmDataErrorMessage, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         user_working = false;
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_port_open, true);
@@ -529,26 +529,26 @@ namespace IonizerSupportSoftware
                         int number;
                         if (init_correction_start == true)
                         {
-                            number = 24;
+                            number = (int)MessageSelect.CompleteInitPrmDataMessage;
                         }
                         else if (next_correction_start == true)
                         {
-                            number = 38;
+                            number = (int)MessageSelect.RevisionNextMessage;
                         }
                         else if (end_correction_start == true)
                         {
-                            number = 39;
+                            number = (int)MessageSelect.RevisionEndMessage;
                         }
                         else if (write_correction_start == true)
                         {
-                            number = 23;
+                            number = (int)MessageSelect.CompleteSendPrmDataMessage;
                         }
                         else
                         {
-                            number = 25;
+                            number = (int)MessageSelect.CompleteReadPrmDataMessage;
                         }
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_false, false);
-                        MessageBox.Show(MessageSelectLanguage[number, set_language], MessageSelectLanguage[36, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(MessageSelectLanguage[number, set_language], MessageSelectLanguage[(int)MessageSelect.RevisionTitle, set_language], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                         transmit_write_data = SerialTransmit.CommandData.Non;
                         transmit_set_ng_data = false;

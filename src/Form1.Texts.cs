@@ -47,7 +47,7 @@ namespace IonizerSupportSoftware
             }
 
             //補正キャンセル用
-            for (GridScanIndex = 0; GridScanIndex < 6; GridScanIndex++)
+            for (GridScanIndex = 0; GridScanIndex < TAB_MAX; GridScanIndex++)
             {
                 tab_cancel[GridScanIndex] = false;
             }
@@ -69,7 +69,7 @@ namespace IonizerSupportSoftware
         bool message_output = false;
         
         //補正キャンセル用
-        private bool[] tab_cancel = new bool[6];
+        private bool[] tab_cancel = new bool[TAB_MAX];
 
         /* ----------------------------------------------------------------
          * 
