@@ -405,15 +405,15 @@ namespace IonizerSupportSoftware {
 				this.Text = IonizerSoftTitle;
 			}
 
-			IonizerType_1	  = TextLabelLanguage[IONIZER_SELECT_TYPE1 + 0, set_language];				// 機種選択(タイプ1)
-			IonizerType_2	  = TextLabelLanguage[IONIZER_SELECT_TYPE2 + 0, set_language];				// 機種選択(タイプ2)
-			IonizerType_3	  = TextLabelLanguage[IONIZER_SELECT_TYPE_CLASS_T + 0, set_language];		// 機種選択(T_Class)
+			IonizerType_1	  = TextLabelLanguage[IONIZER_SELECT_TYPE1, set_language];				// 機種選択(タイプ1)
+			IonizerType_2	  = TextLabelLanguage[IONIZER_SELECT_TYPE2, set_language];				// 機種選択(タイプ2)
+			IonizerType_3	  = TextLabelLanguage[IONIZER_SELECT_TYPE_CLASS_T, set_language];		// 機種選択(T_Class)
 
 
 			//-----------------------------------
 			// COMポート・通信設定
 			//-----------------------------------
-			this.ComSetLabel.Text = TextLabelLanguage[COM_SET + 0, set_language];
+			this.ComSetLabel.Text = TextLabelLanguage[COM_SET, set_language];
 			this.ComSetLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 			//
 			if(first_display) {
@@ -447,7 +447,7 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 	    	// 機種切替
 			//-----------------------------------
-			TypeSelectLabel.Text = TextLabelLanguage[IONIZER_SELECT + 0, set_language];
+			TypeSelectLabel.Text = TextLabelLanguage[IONIZER_SELECT, set_language];
 			TypeSelectLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 9 ,FontStyle.Regular);
 			if(first_display) {
 				TypeSelectLabel.Name = "TypeSelectLabel";
@@ -483,10 +483,10 @@ namespace IonizerSupportSoftware {
 				ErrorPanel.BorderStyle = BorderStyle.FixedSingle;
 			}
 			//--- エラーログ ---
-			ErrorTitleLabel.Text = TextLabelLanguage[ERROR_LOG + 0, set_language];
+			ErrorTitleLabel.Text = TextLabelLanguage[ERROR_LOG, set_language];
 			ErrorTitleLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 11, FontStyle.Regular);
 			//--- エラーメッセージ ---
-			ErrorMessageLabel.Text = TextLabelLanguage[ERROR_MESSAGE + 0, set_language];
+			ErrorMessageLabel.Text = TextLabelLanguage[ERROR_MESSAGE, set_language];
 			ErrorMessageLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 11, FontStyle.Regular);
 			//
 			if(first_display) {
@@ -510,25 +510,25 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// メニューバー文字変更
 			//-----------------------------------
-			fileToolStripMenuItem.Text = TextLabelLanguage[MENU_FILE + 0, set_language];
+			fileToolStripMenuItem.Text = TextLabelLanguage[MENU_FILE, set_language];
 			fileToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			newToolStripMenuItem.Text = TextLabelLanguage[MENU_NEW + 0, set_language];
+			newToolStripMenuItem.Text = TextLabelLanguage[MENU_NEW, set_language];
 			newToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			openToolStripMenuItem.Text = TextLabelLanguage[MENU_OPEN + 0, set_language];
+			openToolStripMenuItem.Text = TextLabelLanguage[MENU_OPEN, set_language];
 			openToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			saveToolStripMenuItem.Text = TextLabelLanguage[MENU_SAVE + 0, set_language];
+			saveToolStripMenuItem.Text = TextLabelLanguage[MENU_SAVE, set_language];
 			saveToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			exitToolStripMenuItem.Text = TextLabelLanguage[MENU_EXIT + 0, set_language];
+			exitToolStripMenuItem.Text = TextLabelLanguage[MENU_EXIT, set_language];
 			exitToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			selectLanguageToolStripMenuItem.Text = TextLabelLanguage[MENU_SELECT_LANGUAGE + 0, set_language];
+			selectLanguageToolStripMenuItem.Text = TextLabelLanguage[MENU_SELECT_LANGUAGE, set_language];
 			selectLanguageToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 			selectLanguageToolStripMenuItem.Visible = true;
-			helpToolStripMenuItem.Text = TextLabelLanguage[MENU_HELP + 0, set_language];
+			helpToolStripMenuItem.Text = TextLabelLanguage[MENU_HELP, set_language];
 			helpToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			versionToolStripMenuItem.Text = TextLabelLanguage[MENU_VER + 0, set_language];
+			versionToolStripMenuItem.Text = TextLabelLanguage[MENU_VER, set_language];
 			versionToolStripMenuItem.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 			//
-			this.status_port.Text = TextLabelLanguage[COM_NO + 0, set_language];
+			this.status_port.Text = TextLabelLanguage[COM_NO, set_language];
 			this.status_port.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11,FontStyle.Regular);
 			if(first_display) {
 				this.status_port.AutoSize = false;
@@ -540,7 +540,7 @@ namespace IonizerSupportSoftware {
 			}
 			//
 			this.status_com.Font = new Font(numeric_data_font,11,FontStyle.Regular);
-			this.status_com.Text = TextLabelLanguage[CONECTION + 0, set_language];
+			this.status_com.Text = TextLabelLanguage[CONECTION, set_language];
 			if(first_display) {
 				this.status_com.AutoSize = false;
 				this.status_com.BorderSides = ToolStripStatusLabelBorderSides.Right;
@@ -593,25 +593,24 @@ namespace IonizerSupportSoftware {
 				this.tabControl.Size = new System.Drawing.Size(875, 420);
 				this.tabControl.TabStop = true;
 			}
-			this.tabPage[(int)TabPageIndex.Monitor].Text = TextLabelLanguage[TITLE_DESCHARGE_MONITOR + 0, set_language];
+			this.tabPage[(int)TabPageIndex.Monitor].Text = TextLabelLanguage[TITLE_DESCHARGE_MONITOR, set_language];
 			this.tabPage[(int)TabPageIndex.Monitor].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[(int)TabPageIndex.NormalSetting].Text = TextLabelLanguage[TITLE_PARAMETER_SELECT + 0, set_language];
+			this.tabPage[(int)TabPageIndex.NormalSetting].Text = TextLabelLanguage[TITLE_PARAMETER_SELECT, set_language];
 			this.tabPage[(int)TabPageIndex.NormalSetting].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[(int)TabPageIndex.AdjustMode].Text = TextLabelLanguage[TITLE_CORRECTION_EXECUTION + 0, set_language];
+			this.tabPage[(int)TabPageIndex.AdjustMode].Text = TextLabelLanguage[TITLE_CORRECTION_EXECUTION, set_language];
 			this.tabPage[(int)TabPageIndex.AdjustMode].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 			this.tabPage[(int)TabPageIndex.DetailSetting].Text = TextLabelLanguage[(int)TextLabel.TabPage_DetailSetting, set_language];
 			this.tabPage[(int)TabPageIndex.DetailSetting].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[(int)TabPageIndex.ErrorHistory].Text = TextLabelLanguage[TITLE_ERROR_HISTORY + 0, set_language];
+			this.tabPage[(int)TabPageIndex.ErrorHistory].Text = TextLabelLanguage[TITLE_ERROR_HISTORY, set_language];
 			this.tabPage[(int)TabPageIndex.ErrorHistory].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
-			this.tabPage[(int)TabPageIndex.ConfirmationMonitor].Text = TextLabelLanguage[TITLE_DETAIL_CHANGE + 0, set_language];
+			this.tabPage[(int)TabPageIndex.ConfirmationMonitor].Text = TextLabelLanguage[TITLE_DETAIL_CHANGE, set_language];
 			this.tabPage[(int)TabPageIndex.ConfirmationMonitor].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 			//
 			for(i = 0;i < TAB_MAX;i++) { 
 				this.tabPage[i].Font = new Font(common_data.TextLabelLanguageFontName[set_language],9,FontStyle.Regular);
 				if (first_display) { 
-					TabPage[] a = {tabPage[i]};
-					if(i != 5) {
-			      		this.tabControl.Controls.AddRange(a);
+					if(i != (int)TabPageIndex.DetailSetting) {
+			      		this.tabControl.Controls.Add(this.tabPage[i]);
 						this.tabPage[i].BackColor = System.Drawing.Color.White;
 					}
 				}
@@ -624,16 +623,16 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// タブ（パラメータ選択）
 			//-----------------------------------
-			string units = TextLabelLanguage[UNIT + 0, set_language];
+			string units = TextLabelLanguage[UNIT, set_language];
 			//
 			parameter_pos_Y = 1;
 			//
-			this.ParameterSendButton.Text = TextLabelLanguage[PARAM_SEND + 0, set_language];
-			this.ParameterReceiveButton.Text = TextLabelLanguage[PARAM_RD + 0, set_language];
-			this.ParameterInitButton.Text = TextLabelLanguage[PARAM_INIT + 0, set_language];
-			this.ParameterChangeButton.Text = TextLabelLanguage[PARAM_CHANGE + 0, set_language];
-			this.ParameterDistance_RadioButton.Text = TextLabelLanguage[PARAM_DISTANCE + 0, set_language];
-			this.ParameterTime_RadioButton.Text = TextLabelLanguage[PARAM_TIME + 0, set_language];
+			this.ParameterSendButton.Text = TextLabelLanguage[PARAM_SEND, set_language];
+			this.ParameterReceiveButton.Text = TextLabelLanguage[PARAM_RD, set_language];
+			this.ParameterInitButton.Text = TextLabelLanguage[PARAM_INIT, set_language];
+			this.ParameterChangeButton.Text = TextLabelLanguage[PARAM_CHANGE, set_language];
+			this.ParameterDistance_RadioButton.Text = TextLabelLanguage[PARAM_DISTANCE, set_language];
+			this.ParameterTime_RadioButton.Text = TextLabelLanguage[PARAM_TIME, set_language];
 			//
 			if(first_display) {
 				this.ParameterSendButton.Name = "ParameterSendButton";
@@ -835,10 +834,10 @@ namespace IonizerSupportSoftware {
 				DischrageTimePanel.BorderStyle = BorderStyle.FixedSingle;
 			}
 			//
-			DischrageTimeTitleLabel.Text = TextLabelLanguage[DISCHRAGE_TIME + 0, set_language];
+			DischrageTimeTitleLabel.Text = TextLabelLanguage[DISCHRAGE_TIME, set_language];
 			DischrageTimeTitleLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],14,FontStyle.Italic);
 			DischrageTimeTimerLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],14,FontStyle.Italic);
-			DischrageTimeClearButton.Text = TextLabelLanguage[TIME_CLEAR + 0, set_language];
+			DischrageTimeClearButton.Text = TextLabelLanguage[TIME_CLEAR, set_language];
 			DischrageTimeClearButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11,FontStyle.Regular);	//ボタン表示文字切替
 			if(first_display) {
 				DischrageTimeTitleLabel.Name = "DischrageTimeTitleLabel";
@@ -866,7 +865,7 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			//　電圧表示
 			//-----------------------------------
-			ChargingVoltageGroupBox.Text = TextLabelLanguage[CHARGING_VOLTAGE + 0, set_language];
+			ChargingVoltageGroupBox.Text = TextLabelLanguage[CHARGING_VOLTAGE, set_language];
 			ChargingVoltageGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],12, FontStyle.Regular);
 			if(first_display) {
 				ChargingVoltageGroupBox.Name = "DischrageVoltageGroupBox";
@@ -888,11 +887,11 @@ namespace IonizerSupportSoftware {
 				Sensor3Panel.BorderStyle = BorderStyle.FixedSingle;
 			}
 			//
-			Sensor1NameLabel.Text = TextLabelLanguage[SENSOR1 + 0, set_language];
+			Sensor1NameLabel.Text = TextLabelLanguage[SENSOR1, set_language];
 			Sensor1NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],14,FontStyle.Regular);
-			Sensor2NameLabel.Text = TextLabelLanguage[SENSOR2 + 0, set_language];
+			Sensor2NameLabel.Text = TextLabelLanguage[SENSOR2, set_language];
 			Sensor2NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],14,FontStyle.Regular);
-			Sensor3NameLabel.Text = TextLabelLanguage[SENSOR3 + 0, set_language];
+			Sensor3NameLabel.Text = TextLabelLanguage[SENSOR3, set_language];
 			Sensor3NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],14,FontStyle.Regular);
 			//
 			if(first_display) {
@@ -1004,11 +1003,11 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// 信号状態表示
 			//-----------------------------------
-			IoPortPianoSwitchGroupBox.Text = TextLabelLanguage[IO_INPUT_SW + 0, set_language];
+			IoPortPianoSwitchGroupBox.Text = TextLabelLanguage[IO_INPUT_SW, set_language];
 			IoPortPianoSwitchGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],12, FontStyle.Regular);
-			IoPortLedStetasGroupBox.Text = TextLabelLanguage[IO_STATUS + 0, set_language];
+			IoPortLedStetasGroupBox.Text = TextLabelLanguage[IO_STATUS, set_language];
 			IoPortLedStetasGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],12, FontStyle.Regular);
-			IoPortIOGroupBox.Text = TextLabelLanguage[IO_INPUT_OUTPUT + 0, set_language];
+			IoPortIOGroupBox.Text = TextLabelLanguage[IO_INPUT_OUTPUT, set_language];
 			IoPortIOGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],12, FontStyle.Regular);
 			if (first_display) {
 				this.IoPortPianoSwitchGroupBox.Name = "IoPortPianoSwitchGroupBox";
@@ -1049,29 +1048,29 @@ namespace IonizerSupportSoftware {
 				this.IoPortIOGroupBox.Controls.Add(this.IoPortHvoffNameGroupBox);
 			}
 			//--- 信号状態 ---
-			this.IoPortSwitch1NameLabel.Text = TextLabelLanguage[SIGNAL_SW1 + 0, set_language];
+			this.IoPortSwitch1NameLabel.Text = TextLabelLanguage[SIGNAL_SW1, set_language];
 			this.IoPortSwitch1NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortSwitch2NameLabel.Text = TextLabelLanguage[SIGNAL_SW2 + 0, set_language];
+			this.IoPortSwitch2NameLabel.Text = TextLabelLanguage[SIGNAL_SW2, set_language];
 			this.IoPortSwitch2NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortSwitch3NameLabel.Text = TextLabelLanguage[SIGNAL_SW3 + 0, set_language];
+			this.IoPortSwitch3NameLabel.Text = TextLabelLanguage[SIGNAL_SW3, set_language];
 			this.IoPortSwitch3NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortSwitch4NameLabel.Text = TextLabelLanguage[SIGNAL_SW4 + 0, set_language];
+			this.IoPortSwitch4NameLabel.Text = TextLabelLanguage[SIGNAL_SW4, set_language];
 			this.IoPortSwitch4NameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortResetSwitchNameLabel.Text = TextLabelLanguage[SIGNAL_RES + 0, set_language];
+			this.IoPortResetSwitchNameLabel.Text = TextLabelLanguage[SIGNAL_RES, set_language];
 			this.IoPortResetSwitchNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortLedBlueNameLabel.Text = TextLabelLanguage[SIGNAL_LED1 + 0, set_language];
+			this.IoPortLedBlueNameLabel.Text = TextLabelLanguage[SIGNAL_LED1, set_language];
 			this.IoPortLedBlueNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortLedYellowNameLabel.Text = TextLabelLanguage[SIGNAL_LED2 + 0, set_language];
+			this.IoPortLedYellowNameLabel.Text = TextLabelLanguage[SIGNAL_LED2, set_language];
 			this.IoPortLedYellowNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortLedRedNameLabel.Text = TextLabelLanguage[SIGNAL_LED3 + 0, set_language];
+			this.IoPortLedRedNameLabel.Text = TextLabelLanguage[SIGNAL_LED3, set_language];
 			this.IoPortLedRedNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortCheckNameLabel.Text = TextLabelLanguage[SIGNAL_EXT + 0, set_language];
+			this.IoPortCheckNameLabel.Text = TextLabelLanguage[SIGNAL_EXT, set_language];
 			this.IoPortCheckNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortAlarmNameLabel.Text = TextLabelLanguage[SIGNAL_ALARM + 0, set_language];
+			this.IoPortAlarmNameLabel.Text = TextLabelLanguage[SIGNAL_ALARM, set_language];
 			this.IoPortAlarmNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortSigOutNameLabel.Text = TextLabelLanguage[SIGNAL_OUT + 0, set_language];
+			this.IoPortSigOutNameLabel.Text = TextLabelLanguage[SIGNAL_OUT, set_language];
 			this.IoPortSigOutNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
-			this.IoPortHvoffNameLabel.Text = TextLabelLanguage[SIGNAL_OFF + 0, set_language];
+			this.IoPortHvoffNameLabel.Text = TextLabelLanguage[SIGNAL_OFF, set_language];
 			this.IoPortHvoffNameLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],11, FontStyle.Regular);
 			this.IoPortCheckOnRadioButton.Text = TextLabelLanguage[(int)TextLabel.RadioButton_IoPortCheckOn, set_language];
 			this.IoPortCheckOnRadioButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
@@ -1297,13 +1296,13 @@ namespace IonizerSupportSoftware {
 			// タブ（エラー履歴表示）
 			//-----------------------------------
 			//--- エラー履歴（表示パネル） ---
-			this.ErrorHistoryInitButton.Text = TextLabelLanguage[ERROR_HISTORY_WRITE + 0, set_language];
+			this.ErrorHistoryInitButton.Text = TextLabelLanguage[ERROR_HISTORY_WRITE, set_language];
 			this.ErrorHistoryInitButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.ErrorHistoryReadButton.Text = TextLabelLanguage[ERROR_HISTORY_READ + 0, set_language];
+			this.ErrorHistoryReadButton.Text = TextLabelLanguage[ERROR_HISTORY_READ, set_language];
 			this.ErrorHistoryReadButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.ErrorHistoryTextBox.Text = TextLabelLanguage[BEFORE_READ + 0, set_language];
+			this.ErrorHistoryTextBox.Text = TextLabelLanguage[BEFORE_READ, set_language];
 			this.ErrorHistoryTextBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],12, FontStyle.Regular);
-			this.ErrorHistoryInstructionLabel.Text = TextLabelLanguage[ERROR_HISTORY_INSTRUCTION + 0, set_language];
+			this.ErrorHistoryInstructionLabel.Text = TextLabelLanguage[ERROR_HISTORY_INSTRUCTION, set_language];
 			this.ErrorHistoryInstructionLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],12, FontStyle.Bold);
 			if(first_display) {
 				int buttonsize_x = 150;
@@ -1348,26 +1347,26 @@ namespace IonizerSupportSoftware {
 			// タブ（補正実行）
 			//-----------------------------------
 			//--- 残留電圧測定センサ種類選択ボタン ---
-			this.CorrectionReadSensorTypeButton.Text = TextLabelLanguage[SENSOR_SETTING + 0, set_language];
+			this.CorrectionReadSensorTypeButton.Text = TextLabelLanguage[SENSOR_SETTING, set_language];
 			this.CorrectionReadSensorTypeButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 補正準備メッセージ ---
-			this.CorrectionPreparationMessage1Label.Text = TextLabelLanguage[CORRECTION_PREPARATION_MESSAGE1 + 0, set_language];
+			this.CorrectionPreparationMessage1Label.Text = TextLabelLanguage[CORRECTION_PREPARATION_MESSAGE1, set_language];
 			this.CorrectionPreparationMessage1Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.CorrectionPreparationMessage2Label.Text = TextLabelLanguage[CORRECTION_PREPARATION_MESSAGE2 + 0, set_language];
+			this.CorrectionPreparationMessage2Label.Text = TextLabelLanguage[CORRECTION_PREPARATION_MESSAGE2, set_language];
 			this.CorrectionPreparationMessage2Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.CorrectionPreparationMessage3Label.Text = TextLabelLanguage[CORRECTION_PREPARATION_MESSAGE3 + 0, set_language];
+			this.CorrectionPreparationMessage3Label.Text = TextLabelLanguage[CORRECTION_PREPARATION_MESSAGE3, set_language];
 			this.CorrectionPreparationMessage3Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 実行メッセージ ---
-			this.CorrectionRunMessage1Label.Text = TextLabelLanguage[CORRECTION_CHARGING1 + 0, set_language];
+			this.CorrectionRunMessage1Label.Text = TextLabelLanguage[CORRECTION_CHARGING1, set_language];
 			this.CorrectionRunMessage1Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 補正結果欄 ---
-			this.CorrectionTitleGroupBox.Text = TextLabelLanguage[CORRECTION_TITLE + 0, set_language];
+			this.CorrectionTitleGroupBox.Text = TextLabelLanguage[CORRECTION_TITLE, set_language];
 			this.CorrectionTitleGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.Correction1TitleLabel.Text = TextLabelLanguage[CORRECTION1_TITLE + 0, set_language];
+			this.Correction1TitleLabel.Text = TextLabelLanguage[CORRECTION1_TITLE, set_language];
 			this.Correction1TitleLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],8, FontStyle.Regular);
-			this.Correction2TitleLabel.Text = TextLabelLanguage[CORRECTION2_TITLE + 0, set_language];
+			this.Correction2TitleLabel.Text = TextLabelLanguage[CORRECTION2_TITLE, set_language];
 			this.Correction2TitleLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],8, FontStyle.Regular);
-			this.Correction3TitleLabel.Text = TextLabelLanguage[CORRECTION3_TITLE + 0, set_language];
+			this.Correction3TitleLabel.Text = TextLabelLanguage[CORRECTION3_TITLE, set_language];
 			this.Correction3TitleLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],8, FontStyle.Regular);
 			if(first_display) {
 				int messege_x = 10;
@@ -1427,9 +1426,9 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// タブ（補正実行）
 			//-----------------------------------
-			this.CorrectionActionGroupBox.Text = TextLabelLanguage[CORRECTION_ACTION + 0, set_language];
+			this.CorrectionActionGroupBox.Text = TextLabelLanguage[CORRECTION_ACTION, set_language];
 			this.CorrectionActionGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.CorrectionDisplayGroupBox.Text = TextLabelLanguage[CORRECTION_DISPLAY + 0, set_language];
+			this.CorrectionDisplayGroupBox.Text = TextLabelLanguage[CORRECTION_DISPLAY, set_language];
 			this.CorrectionDisplayGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			if (first_display) {
 				this.CorrectionActionGroupBox.Name = "CorrectionActionGroupBox";
@@ -1443,60 +1442,60 @@ namespace IonizerSupportSoftware {
 				this.CorrectionActionGroupBox.Controls.Add(this.CorrectionDisplayGroupBox);
 			}
 			//--- パラメータチェックボタン ---
-			this.CorrectionParameterCheckButton.Text = TextLabelLanguage[PARAMETER_CHECK + 0, set_language];
+			this.CorrectionParameterCheckButton.Text = TextLabelLanguage[PARAMETER_CHECK, set_language];
 			this.CorrectionParameterCheckButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 補正開始ボタン ---
-			this.CorrectionStartButton.Text = TextLabelLanguage[CALIBRATION_START_BUTTON + 0, set_language];
+			this.CorrectionStartButton.Text = TextLabelLanguage[CALIBRATION_START_BUTTON, set_language];
 			this.CorrectionStartButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 補正強制終了ボタン ---
-			this.CorrectionForcedTerminationButton.Text = TextLabelLanguage[CALIBRATION_FORCED_END_BUTTON + 0, set_language];
+			this.CorrectionForcedTerminationButton.Text = TextLabelLanguage[CALIBRATION_FORCED_END_BUTTON, set_language];
 			this.CorrectionForcedTerminationButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 除電ボタン ---
-			this.CorrectionResidualVoltageButton.Text = TextLabelLanguage[RESIDUAL_DISCHARGE_BUTTON + 0, set_language];
+			this.CorrectionResidualVoltageButton.Text = TextLabelLanguage[RESIDUAL_DISCHARGE_BUTTON, set_language];
 			this.CorrectionResidualVoltageButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 残留電圧入力欄 ---
-			this.CorrectionResidualVoltageTextBox.Text = TextLabelLanguage[RESIDUAL_INPUT_FRAME + 0, set_language];
+			this.CorrectionResidualVoltageTextBox.Text = TextLabelLanguage[RESIDUAL_INPUT_FRAME, set_language];
 			this.CorrectionResidualVoltageTextBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],10, FontStyle.Regular);
-			this.CorrectionResidualVoltageLabel.Text = TextLabelLanguage[VOLTAGE_UNIT + 0, set_language];
+			this.CorrectionResidualVoltageLabel.Text = TextLabelLanguage[VOLTAGE_UNIT, set_language];
 			this.CorrectionResidualVoltageLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],10, FontStyle.Regular);
 			//--- 初期化ボタン ---
-			this.CorrectionInitialButton.Text = TextLabelLanguage[CALIBRATION_INITIALIZE_BUTTON + 0, set_language];
+			this.CorrectionInitialButton.Text = TextLabelLanguage[CALIBRATION_INITIALIZE_BUTTON, set_language];
 			this.CorrectionInitialButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 実行経過表示 ---
 			this.CorrectionProgress1Label.Text = TextLabelLanguage[(int)TextLabel.Label_CorrectionProgress1, set_language];
 			this.CorrectionProgress1Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
-			this.CorrectionProgress2Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INPUT + 0, set_language];
+			this.CorrectionProgress2Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INPUT, set_language];
 			this.CorrectionProgress2Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
-			this.CorrectionProgress3Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CORRECTION + 0, set_language];
+			this.CorrectionProgress3Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CORRECTION, set_language];
 			this.CorrectionProgress3Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
-			this.CorrectionProgress4Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INSPECTION + 0, set_language];
+			this.CorrectionProgress4Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INSPECTION, set_language];
 			this.CorrectionProgress4Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
-			this.CorrectionProgress5Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CONFIRMATION + 0, set_language];
+			this.CorrectionProgress5Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CONFIRMATION, set_language];
 			this.CorrectionProgress5Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
-			this.CorrectionProgress1_2Label.Text = TextLabelLanguage[CORRECTION_PROGRESS + 0, set_language];
+			this.CorrectionProgress1_2Label.Text = TextLabelLanguage[CORRECTION_PROGRESS, set_language];
 			this.CorrectionProgress1_2Label.Font = new Font(numeric_data_font, 12, FontStyle.Bold);
-			this.CorrectionProgress2_3Label.Text = TextLabelLanguage[CORRECTION_PROGRESS + 0, set_language];
+			this.CorrectionProgress2_3Label.Text = TextLabelLanguage[CORRECTION_PROGRESS, set_language];
 			this.CorrectionProgress2_3Label.Font = new Font(numeric_data_font, 12, FontStyle.Bold);
-			this.CorrectionProgress3_4Label.Text = TextLabelLanguage[CORRECTION_PROGRESS + 0, set_language];
+			this.CorrectionProgress3_4Label.Text = TextLabelLanguage[CORRECTION_PROGRESS, set_language];
 			this.CorrectionProgress3_4Label.Font = new Font(numeric_data_font, 12, FontStyle.Bold);
-			this.CorrectionProgress4_5Label.Text = TextLabelLanguage[CORRECTION_PROGRESS + 0, set_language];
+			this.CorrectionProgress4_5Label.Text = TextLabelLanguage[CORRECTION_PROGRESS, set_language];
 			this.CorrectionProgress4_5Label.Font = new Font(numeric_data_font, 12, FontStyle.Bold);
 			//--- 実行メッセージ ---
-			this.CorrectionRunMessage1Label.Text = TextLabelLanguage[CORRECTION_CHARGING1 + 0, set_language];
+			this.CorrectionRunMessage1Label.Text = TextLabelLanguage[CORRECTION_CHARGING1, set_language];
 			this.CorrectionRunMessage1Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage2Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CHECK1 + 0, set_language];
+			this.CorrectionRunMessage2Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CHECK1, set_language];
 			this.CorrectionRunMessage2Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage3Label.Text = TextLabelLanguage[CORRECTION_TERMINAL + 0, set_language];
+			this.CorrectionRunMessage3Label.Text = TextLabelLanguage[CORRECTION_TERMINAL, set_language];
 			this.CorrectionRunMessage3Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage4Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INPUT1 + 0, set_language];
+			this.CorrectionRunMessage4Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INPUT1, set_language];
 			this.CorrectionRunMessage4Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage5Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CORRECTION1 + 0, set_language];
+			this.CorrectionRunMessage5Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CORRECTION1, set_language];
 			this.CorrectionRunMessage5Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage6Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_WAIT + 0, set_language];
+			this.CorrectionRunMessage6Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_WAIT, set_language];
 			this.CorrectionRunMessage6Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage7Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INSPECTION1 + 0, set_language];
+			this.CorrectionRunMessage7Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_INSPECTION1, set_language];
 			this.CorrectionRunMessage7Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
-			this.CorrectionRunMessage8Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CONFIRMATION1 + 0, set_language];
+			this.CorrectionRunMessage8Label.Text = TextLabelLanguage[CORRECTION_VOLTAGE_CONFIRMATION1, set_language];
 			this.CorrectionRunMessage8Label.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 10, FontStyle.Bold);
 	        //
 	        if(first_display) {
@@ -1680,7 +1679,7 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// タブ（補正実行）
 			//-----------------------------------
-			this.CorrectionParameterEntirety_GroupBox.Text = TextLabelLanguage[DATA_CHANGE + 0, set_language];
+			this.CorrectionParameterEntirety_GroupBox.Text = TextLabelLanguage[DATA_CHANGE, set_language];
 			this.CorrectionParameterEntirety_GroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],8, FontStyle.Regular);
 			if(first_display) {
 				this.CorrectionParameterEntirety_GroupBox.Name = "CorrectionParameterEntirety_GroupBox";
@@ -1777,7 +1776,7 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// 計測値表示
 			//-----------------------------------
-			this.CorrectionReadGroupBox.Text = TextLabelLanguage[MEASURED_VALUE + 0, set_language];
+			this.CorrectionReadGroupBox.Text = TextLabelLanguage[MEASURED_VALUE, set_language];
 			this.CorrectionReadGroupBox.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			if(first_display) {
 				this.CorrectionReadGroupBox.Name = "CorrectionReadGroupBox";
@@ -1786,22 +1785,22 @@ namespace IonizerSupportSoftware {
 				tabPage[(int)TabPageIndex.AdjustMode].Controls.Add(this.CorrectionReadGroupBox);
 			}
 			//--- 放電時の残留電圧 ---
-			this.CorrectionReadVoltageLabelLabel.Text = TextLabelLanguage[RESIDUAL_VOLTAGE_AT_DISCHRAGING + 0, set_language];
+			this.CorrectionReadVoltageLabelLabel.Text = TextLabelLanguage[RESIDUAL_VOLTAGE_AT_DISCHRAGING, set_language];
 			this.CorrectionReadVoltageLabelLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.CorrectionReadVoltageLabelData.Text = TextLabelLanguage[INIT_VALUE + 0, set_language];
+			this.CorrectionReadVoltageLabelData.Text = TextLabelLanguage[INIT_VALUE, set_language];
 			this.CorrectionReadVoltageLabelData.Font = new Font(numeric_data_font,9, FontStyle.Regular);
 			this.CorrectionReadVoltageLabelUnit.Text = TextLabelLanguage[(int)TextLabel.Label_CorrectionReadVoltageUnit, set_language];
 			this.CorrectionReadVoltageLabelUnit.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 基準DUTY値 ---
-			this.CorrectionReadDutyLabelLabel.Text = TextLabelLanguage[BASED_DUTY_VALUE + 0, set_language];
+			this.CorrectionReadDutyLabelLabel.Text = TextLabelLanguage[BASED_DUTY_VALUE, set_language];
 			this.CorrectionReadDutyLabelLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			this.CorrectionReadDutyLabelData.Text = TextLabelLanguage[(int)TextLabel.Label_CorrectionReadDutyData, set_language];
 			this.CorrectionReadDutyLabelData.Font = new Font(numeric_data_font,9, FontStyle.Regular);
 			//--- 補正データ読込ボタン ---
-			this.CorrectionReadRevisionDataButton.Text = TextLabelLanguage[READ_CORRECTION_DATA + 0, set_language];
+			this.CorrectionReadRevisionDataButton.Text = TextLabelLanguage[READ_CORRECTION_DATA, set_language];
 			this.CorrectionReadRevisionDataButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//--- 補正データ送信ボタン ---
-			this.CorrectionWriteRevisionDataButton.Text = TextLabelLanguage[COLLECTION_DATA_SENDING + 0, set_language];
+			this.CorrectionWriteRevisionDataButton.Text = TextLabelLanguage[COLLECTION_DATA_SENDING, set_language];
 			this.CorrectionWriteRevisionDataButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			//
 			if(first_display) {
@@ -1860,11 +1859,11 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 			// 電気条件パラメータ設定
 			//-----------------------------------
-			this.DetailParameterSendButton.Text = TextLabelLanguage[PARAM_SEND + 0, set_language];
+			this.DetailParameterSendButton.Text = TextLabelLanguage[PARAM_SEND, set_language];
 			this.DetailParameterSendButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.DetailParameterReceiveButton.Text = TextLabelLanguage[PARAM_RD + 0, set_language];
+			this.DetailParameterReceiveButton.Text = TextLabelLanguage[PARAM_RD, set_language];
 			this.DetailParameterReceiveButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
-			this.DetailParameterInitButton.Text = TextLabelLanguage[PARAM_INIT + 0, set_language];
+			this.DetailParameterInitButton.Text = TextLabelLanguage[PARAM_INIT, set_language];
 			this.DetailParameterInitButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			this.DetailParameterChangeButton.Text = TextLabelLanguage[(int)TextLabel.Button_DetailParameter_ChangeMonitor, set_language];
 			this.DetailParameterChangeButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
@@ -1912,7 +1911,7 @@ namespace IonizerSupportSoftware {
 				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterInitButton);
 				tabPage[(int)TabPageIndex.NormalSetting].Controls.Add(this.DetailParameterChangeButton);
 			}
-			this.DetailParameterMessageLabel.Text = TextLabelLanguage[SELECT_PARAMETER + 0, set_language];
+			this.DetailParameterMessageLabel.Text = TextLabelLanguage[SELECT_PARAMETER, set_language];
 			this.DetailParameterMessageLabel.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 11, FontStyle.Bold);
 			if(first_display) {
 				this.DetailParameterMessageLabel.Name = "DetailParameterMessageLabel";
@@ -1928,7 +1927,7 @@ namespace IonizerSupportSoftware {
 			// グリッドコントロール有効化
 			//-----------------------------------
 			int allselect_pos_Y = 0;
-			this.ParameterGrid.Text = TextLabelLanguage[PARAMETER_TABLE + 0, set_language];
+			this.ParameterGrid.Text = TextLabelLanguage[PARAMETER_TABLE, set_language];
 			this.ParameterGrid.Font = new Font(common_data.TextLabelLanguageFontName[set_language],9, FontStyle.Regular);
 			if(first_display) {
 	            this.ParameterGrid.Name = "ParameterGrid";
@@ -1989,13 +1988,13 @@ namespace IonizerSupportSoftware {
 	        }
 			//
 			allselect_pos_Y = 0;
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.No].HeaderText = TextLabelLanguage[GRID_HEADER_NO + 0, set_language];
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.NowData].HeaderText = TextLabelLanguage[GRID_HEADER_NOW_VALUE + 0, set_language];
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Value].HeaderText = TextLabelLanguage[GRID_HEADER_UNIT + 0, set_language];
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Initial].HeaderText = TextLabelLanguage[GRID_HEADER_INITIAL_VALUE + 0, set_language];
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.InputUnit].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_UNIT + 0, set_language];
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Range].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_RANGE + 0, set_language];
-			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Item].HeaderText = TextLabelLanguage[GRID_HEADER_ITEM + 0, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.No].HeaderText = TextLabelLanguage[GRID_HEADER_NO, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.NowData].HeaderText = TextLabelLanguage[GRID_HEADER_NOW_VALUE, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Value].HeaderText = TextLabelLanguage[GRID_HEADER_UNIT, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Initial].HeaderText = TextLabelLanguage[GRID_HEADER_INITIAL_VALUE, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.InputUnit].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_UNIT, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Range].HeaderText = TextLabelLanguage[GRID_HEADER_INPUT_RANGE, set_language];
+			this.ParameterGrid.Columns[(int)GRID_COLUMNS.Item].HeaderText = TextLabelLanguage[GRID_HEADER_ITEM, set_language];
 			for(i = 0;i < parameter_max_num;i++) {
 				if(parameter.infomation[i].alldisplayenable) {
 					switch(set_language) {
@@ -2058,7 +2057,7 @@ namespace IonizerSupportSoftware {
 			//-----------------------------------
 	    	// モニタ選択のボタン
 			//-----------------------------------
-			MonitorSelectButton.Text = TextLabelLanguage[PARAMETER_TABLE + 0, set_language];
+			MonitorSelectButton.Text = TextLabelLanguage[PARAMETER_TABLE, set_language];
 			MonitorSelectButton.Font = new Font(common_data.TextLabelLanguageFontName[set_language], 12, FontStyle.Bold);
 			MonitorSelectButton.Visible = false;	// 初めは見えないように
 			if(first_display) {

@@ -90,8 +90,8 @@ namespace IonizerSupportSoftware
         private Color power_output_on = System.Drawing.Color.Yellow;
         private Color port_input_off = System.Drawing.SystemColors.Control;
         private Color port_input_on = System.Drawing.Color.Yellow;
-        private char[] receiveBuffer = new char[(int)BUFFER_VALUE];
-        private string[] receiveDataLine = new string[(int)LINE_VALUE];
+        private char[] receiveBuffer = new char[BUFFER_VALUE];
+        private string[] receiveDataLine = new string[LINE_VALUE];
         private uint receiveBufferStart = 0;
         private uint receiveBufferIndex = 0;
         private uint receiveDataLineStart = 0;
