@@ -611,7 +611,7 @@ namespace IonizerSupportSoftware
         private void ReadIonizerBeforeMonitor(bool bool_stay_flow)
         {
             CorrectionDisplayDelegate correctiondisplay = new CorrectionDisplayDelegate(CorrectionDisplay);
-            CorrectionMojiDelegate correctionmog = new CorrectionMojiDelegate(CorrectionMoji);
+            CorrectionMojiDelegate correctionmoji = new CorrectionMojiDelegate(CorrectionMoji);
             CorrectionFlowDisplayDelegate correctionflowdisplay = new CorrectionFlowDisplayDelegate(CorrectionFlowDisplay);
 
             //本体補正フローチャートをLVLで文字列を表示
@@ -621,7 +621,7 @@ namespace IonizerSupportSoftware
             Correction3TitleLabel.BackColor = Color.WhiteSmoke;
             if (bool_stay_flow == false)
             {
-                this.Invoke(correctionmog, CommonData.correction_moji.moji_before_start);
+                this.Invoke(correctionmoji, CommonData.correction_moji.moji_before_start);
                 this.Invoke(correctionflowdisplay, CommonData.correction_moji.moji_before_start);
             }
             this.Invoke(correctiondisplay, CommonData.select_type_sensor.TypeAnalyzerSensorType_111, CommonData.correction_stetas.stetas_standby);
@@ -631,7 +631,7 @@ namespace IonizerSupportSoftware
         private void ReadIonizerTotalTypeData(string data)
         {
             CorrectionDisplayDelegate correctiondisplay = new CorrectionDisplayDelegate(CorrectionDisplay);
-            CorrectionMojiDelegate correctionmog = new CorrectionMojiDelegate(CorrectionMoji);
+            CorrectionMojiDelegate correctionmoji = new CorrectionMojiDelegate(CorrectionMoji);
             CorrectionFlowDisplayDelegate correctionflowdisplay = new CorrectionFlowDisplayDelegate(CorrectionFlowDisplay);
 
             //タイプ判断(本体補正クラスのグローバル変数useJudgeType)
@@ -647,7 +647,7 @@ namespace IonizerSupportSoftware
                 Correction1TitleLabel.BackColor = Color.Yellow;     //1010
                 Correction2TitleLabel.BackColor = Color.WhiteSmoke; //0011
                 Correction3TitleLabel.BackColor = Color.WhiteSmoke; //1111
-                this.Invoke(correctionmog, CommonData.correction_moji.moji_wait_start);
+                this.Invoke(correctionmoji, CommonData.correction_moji.moji_wait_start);
                 this.Invoke(correctionflowdisplay, CommonData.correction_moji.moji_wait_start);
                 this.Invoke(correctiondisplay, CommonData.select_type_sensor.TypeAnalyzerSensorType_010, CommonData.correction_stetas.stetas_standby);
 
@@ -660,7 +660,7 @@ namespace IonizerSupportSoftware
                 Correction1TitleLabel.BackColor = Color.WhiteSmoke; //1010
                 Correction2TitleLabel.BackColor = Color.Yellow;     //0011
                 Correction3TitleLabel.BackColor = Color.WhiteSmoke; //1111
-                this.Invoke(correctionmog, CommonData.correction_moji.moji_wait_start);
+                this.Invoke(correctionmoji, CommonData.correction_moji.moji_wait_start);
                 this.Invoke(correctionflowdisplay, CommonData.correction_moji.moji_wait_start);
                 this.Invoke(correctiondisplay, CommonData.select_type_sensor.TypeAnalyzerSensorType_011, CommonData.correction_stetas.stetas_standby);
             }
@@ -672,7 +672,7 @@ namespace IonizerSupportSoftware
                 Correction1TitleLabel.BackColor = Color.WhiteSmoke; //1010
                 Correction2TitleLabel.BackColor = Color.WhiteSmoke; //0011
                 Correction3TitleLabel.BackColor = Color.Yellow;     //1111
-                this.Invoke(correctionmog, CommonData.correction_moji.moji_type_ng);
+                this.Invoke(correctionmoji, CommonData.correction_moji.moji_type_ng);
                 this.Invoke(correctionflowdisplay, CommonData.correction_moji.moji_type_ng);
                 this.Invoke(correctiondisplay, CommonData.select_type_sensor.TypeAnalyzerSensorType_111, CommonData.correction_stetas.stetas_standby);
             }

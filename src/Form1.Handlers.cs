@@ -822,28 +822,27 @@ namespace IonizerSupportSoftware
                 {
                     try
                     {
-                        OpenFileDialog current_thread = new OpenFileDialog();
+                        OpenFileDialog file_dialog = new OpenFileDialog();
 
-                        current_thread.InitialDirectory = dialog_start_folder;
-                        current_thread.Filter = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_FILTER_LOAD, set_language];
-                        current_thread.Title = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_TITLE_LOAD, set_language];
-                        current_thread.RestoreDirectory = true;
-                        current_thread.CheckPathExists = true;
+                        file_dialog.InitialDirectory = dialog_start_folder;
+                        file_dialog.Filter = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_FILTER_LOAD, set_language];
+                        file_dialog.Title = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_TITLE_LOAD, set_language];
+                        file_dialog.RestoreDirectory = true;
+                        file_dialog.CheckPathExists = true;
 
-                        if (current_thread.ShowDialog() == DialogResult.OK)
+                        if (file_dialog.ShowDialog() == DialogResult.OK)
                         {
                             //StreamReaderでファイルを開く
-                            using (StreamReader StreamReaderClass = new StreamReader(current_thread.FileName))
+                            using (StreamReader stream_reader = new StreamReader(file_dialog.FileName))
                             {
                                 //StreamReaderで、すべての情報を読み込みしようする
                                 //文字がある間繰り返す
                                 GridScanIndex = 0;
-                                while (StreamReaderClass.EndOfStream == false)
+                                while (stream_reader.EndOfStream == false)
                                 {
-                                    //読みこんだ行はline_temp1に格納する。
-                                    string line_temp1 = StreamReaderClass.ReadLine();
-                                    string line_temp2 = line_temp1;
-                                    word = line_temp2.Split(',');       // 1行分を,で分割、配列に格納
+                                    //読みこんだ行はread_lineに格納する。
+                                    string read_line = stream_reader.ReadLine();
+                                    word = read_line.Split(',');       // 1行分を,で分割、配列に格納
                                     read_temp[0, GridScanIndex] = word[0];
                                     read_temp[1, GridScanIndex] = word[1];
                                     GridScanIndex++;
@@ -917,77 +916,77 @@ namespace IonizerSupportSoftware
         private bool save_action()
         {
             //SAVE
-            SaveFileDialog current_thread = new SaveFileDialog();
+            SaveFileDialog file_dialog = new SaveFileDialog();
 
             //default setting
-            current_thread.FileName = dialog_file_name;
-            current_thread.InitialDirectory = dialog_start_folder;
-            current_thread.Filter = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_FILTER_SAVE, set_language];
-            current_thread.FilterIndex = 1;
-            current_thread.Title = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_TITLE_SAVE, set_language];
-            current_thread.RestoreDirectory = true;
-            current_thread.OverwritePrompt = true;
-            current_thread.CheckPathExists = true;
+            file_dialog.FileName = dialog_file_name;
+            file_dialog.InitialDirectory = dialog_start_folder;
+            file_dialog.Filter = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_FILTER_SAVE, set_language];
+            file_dialog.FilterIndex = 1;
+            file_dialog.Title = TextLabelLanguage[(int)TEXT_LABEL_NO.FILE_DIALOG_TITLE_SAVE, set_language];
+            file_dialog.RestoreDirectory = true;
+            file_dialog.OverwritePrompt = true;
+            file_dialog.CheckPathExists = true;
 
             //userinput
-            if (current_thread.ShowDialog() == DialogResult.OK)
+            if (file_dialog.ShowDialog() == DialogResult.OK)
             {
                 //ファイル名をFilenameに常に.CSVが入るように修正する
-                if (current_thread.FileName.Length < 4)
+                if (file_dialog.FileName.Length < 4)
                 {
-                    current_thread.FileName = current_thread.FileName + filter_csv1;
+                    file_dialog.FileName = file_dialog.FileName + filter_csv1;
                 }
-                else if ((current_thread.FileName.Substring(current_thread.FileName.Length - 4, 4) == filter_csv1) ||
-                 (current_thread.FileName.Substring(current_thread.FileName.Length - 4, 4) == filter_csv2))
+                else if ((file_dialog.FileName.Substring(file_dialog.FileName.Length - 4, 4) == filter_csv1) ||
+                 (file_dialog.FileName.Substring(file_dialog.FileName.Length - 4, 4) == filter_csv2))
                 {
 
                 }
                 else
                 {
-                    current_thread.FileName = current_thread.FileName + filter_csv1;
+                    file_dialog.FileName = file_dialog.FileName + filter_csv1;
                 }
 
-                StreamWriter StreamWriterClass = null;
+                StreamWriter stream_writer = null;
 
                 string[] word = new string[2];
 
                 try
                 {
-                    StreamWriterClass = new StreamWriter(current_thread.FileName);
-                    StreamWriterClass.WriteLine(SaveDataCsvTitle + "," + TypeSelectComboBox.Text.Substring(0, 1) + ",");
+                    stream_writer = new StreamWriter(file_dialog.FileName);
+                    stream_writer.WriteLine(SaveDataCsvTitle + "," + TypeSelectComboBox.Text.Substring(0, 1) + ",");
 
-                    string utt_temp;
+                    string csv_line;
                     //データファイルに書き込む
                     for (GridScanIndex = 0; GridScanIndex < ParameterGrid.RowCount; GridScanIndex++)
                     {
                         word[0] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[(int)GRID_COLUMNS.No].Value);
                         word[1] = Convert.ToString(ParameterGrid.Rows[GridScanIndex].Cells[(int)GRID_COLUMNS.NowData].Value) + ",";
-                        utt_temp = string.Join(",", word);
+                        csv_line = string.Join(",", word);
 
-                        StreamWriterClass.WriteLine(utt_temp);
+                        stream_writer.WriteLine(csv_line);
                     }
                     //補正データ
                     word[0] = Convert.ToString(basis_voltage_prmno);
                     word[1] = CorrectionReadVoltageLabelData.Text + ",";
-                    utt_temp = string.Join(",", word);
+                    csv_line = string.Join(",", word);
 
-                    StreamWriterClass.WriteLine(utt_temp);
+                    stream_writer.WriteLine(csv_line);
 
                     word[0] = Convert.ToString(basis_duty_prmno);
                     word[1] = CorrectionReadDutyLabelData.Text + ",";
-                    utt_temp = string.Join(",", word);
-                    StreamWriterClass.WriteLine(utt_temp);
+                    csv_line = string.Join(",", word);
+                    stream_writer.WriteLine(csv_line);
 
-                    StreamWriterClass.Close();
+                    stream_writer.Close();
                     MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.NOTICE_SAVE, set_language],
                         MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
                                     MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
                 catch
                 {
-                    if (StreamWriterClass != null)
+                    if (stream_writer != null)
                     {
-                        StreamWriterClass.Close();
+                        stream_writer.Close();
                     }
                     MessageBox.Show(MessageSelectLanguage[(int)MESSAGE_NO.ERROR_SAVE, set_language],
                         MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_RESET_SAVE_TITLE, set_language],
@@ -1207,7 +1206,7 @@ namespace IonizerSupportSoftware
             bool check;
             bool write_stop_request = false;
             int write_temp, j;
-            bool ff = false;
+            bool first_send = false;
             bool start_display = false;
             bool clear_busy_end = false;
             bool read_busy_form_start = false;
@@ -1259,9 +1258,9 @@ namespace IonizerSupportSoftware
                     //　閲覧可能な　コントロール
                     if (check)
                     {
-                        if (!ff)
+                        if (!first_send)
                         {
-                            ff = true;
+                            first_send = true;
                             start_display = true;
                             write_busy_form_start = true;
                         }

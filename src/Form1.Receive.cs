@@ -11,16 +11,16 @@ namespace IonizerSupportSoftware
         private void RecieveSelect(SerialTransmit.CommandData command_data, int opernd_data, int int_data)
         {
             string receive_data;    //受信データ
-             SensorDataLabelChengeDelegate sensor_senser_data_change = SensorDataLabelChenge;    //出力検出値の表示デリゲート前もって登録
+             SensorDataLabelChengeDelegate sensor_data_change = SensorDataLabelChenge;    //出力検出値の表示デリゲート前もって登録
              DischrageTimeLabelDelegate dischrage_timer_label_chenge = DischrageTimeLabelChenge; //放電累積時間の表示デリゲート
             ReadCheckOutDelegate read_check_out = ReadCheckOut;    //出力ポートの表示デリゲート
             ReadPortLabelChengeDelegate inport_outport_label_chenge = ReadPortLabelChenge;  //IN/OUTポートの表示デリゲート
             ParameterReceiveDataDelegate parameter_receive_data = ParameterReceiveData;    //パラメータ受信データ表示
             ErrorMessageDelegate error_message_data_change = ErrorMessageData;     //ERRHスタータスの表示デリゲート
             TransmitBarChangeDelegate transmit_bar_change = TransmitBarChangeData;
-            TypeDisplayChangeDelegate type_dspladay_change = TypeDisplayChange;         //Typeの表示変更デリゲート
+            TypeDisplayChangeDelegate type_display_change = TypeDisplayChange;         //Typeの表示変更デリゲート
             TabEnableChangeDelegate tab_enable_change = TabEnableChange;       //タブの使用・未使用デリゲート
-            ParameterEnableChangeDelegate parametere_enable_change = ParameterEnableChange;   //Parameterの使用・未使用デリゲート
+            ParameterEnableChangeDelegate parameter_enable_change = ParameterEnableChange;   //Parameterの使用・未使用デリゲート
             ReadIonizerBeforeMonitorDelegate read_ionizer_before_monitor = ReadIonizerBeforeMonitor;
             ReadErrorHistoryDataDelegate read_error_history_data = ReadErrorHistoryData;   //NGH、PKH、VR1H、VR2H、VR3Hの表示
             ReadIonizerTotalTypeDelegate read_sensor_total_type = ReadIonizerTotalTypeData;  //Typeの表示
@@ -56,9 +56,9 @@ namespace IonizerSupportSoftware
                     break;
                 case SerialTransmit.CommandData.ReadType:
                     receive_data = receiveDataLine[int_data];
-                    Invoke(type_dspladay_change, receive_data, true);
+                    Invoke(type_display_change, receive_data, true);
                     Invoke(tab_enable_change, receive_data);
-                    Invoke(parametere_enable_change, receive_data);
+                    Invoke(parameter_enable_change, receive_data);
                     Invoke(all_enabled_timing, CommonData.enaled_timing.timing_comset_true, true);
                     transmit_write_data = SerialTransmit.CommandData.Non;
                     break;
@@ -76,7 +76,7 @@ namespace IonizerSupportSoftware
                 case SerialTransmit.CommandData.ReadOutv2:
                 case SerialTransmit.CommandData.ReadOutv3:
                     receive_data = receiveDataLine[int_data];
-                    Invoke(sensor_senser_data_change, command_data, receive_data);
+                    Invoke(sensor_data_change, command_data, receive_data);
                     transmit_write_data = SerialTransmit.CommandData.Non;
                     break;
                 case SerialTransmit.CommandData.ReadTimer:
@@ -91,9 +91,9 @@ namespace IonizerSupportSoftware
                         message_output = false;
                         normal_next_ng_display = true;
                         count_outv_and_cleaning = 0;
-                        Invoke(sensor_senser_data_change, SerialTransmit.CommandData.ReadOutv1, receive_data);
-                        Invoke(sensor_senser_data_change, SerialTransmit.CommandData.ReadOutv2, receive_data);
-                        Invoke(sensor_senser_data_change, SerialTransmit.CommandData.ReadOutv3, receive_data);
+                        Invoke(sensor_data_change, SerialTransmit.CommandData.ReadOutv1, receive_data);
+                        Invoke(sensor_data_change, SerialTransmit.CommandData.ReadOutv2, receive_data);
+                        Invoke(sensor_data_change, SerialTransmit.CommandData.ReadOutv3, receive_data);
                         transmit_write_data = SerialTransmit.CommandData.Non;
                     }
                     else
@@ -101,15 +101,15 @@ namespace IonizerSupportSoftware
                         switch (count_outv_and_cleaning)
                         {
                             case 0:
-                                Invoke(sensor_senser_data_change, SerialTransmit.CommandData.ReadOutv1, receive_data);
+                                Invoke(sensor_data_change, SerialTransmit.CommandData.ReadOutv1, receive_data);
                                 count_outv_and_cleaning++;
                                 break;
                             case 1:
-                                Invoke(sensor_senser_data_change, SerialTransmit.CommandData.ReadOutv2, receive_data);
+                                Invoke(sensor_data_change, SerialTransmit.CommandData.ReadOutv2, receive_data);
                                 count_outv_and_cleaning++;
                                 break;
                             case 2:
-                                Invoke(sensor_senser_data_change, SerialTransmit.CommandData.ReadOutv3, receive_data);
+                                Invoke(sensor_data_change, SerialTransmit.CommandData.ReadOutv3, receive_data);
                                 count_outv_and_cleaning++;
                                 break;
                             case 3:

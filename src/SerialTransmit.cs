@@ -324,9 +324,7 @@ namespace IonizerSupportSoftware
         /// <returns>Send data</returns>
         public WriteData GetWriteCommand()
         {
-            WriteData data = (WriteData)this.set_write_list.Dequeue();
-
-            return data;
+            return (WriteData)this.set_write_list.Dequeue();
         }
 
 
