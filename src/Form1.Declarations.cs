@@ -33,7 +33,7 @@ namespace IonizerSupportSoftware
             num
         }
         /// <summary>
-        /// ParameterGrid_Initray関数で使われる枠の線の太さと表示数の調整値に当たる関数 
+        /// ParameterGridInitilize関数で使われる枠の線の太さと表示数の調整値に当たる関数 
         /// </summary>
         public void ParameterGridInitilize()
         {
@@ -316,8 +316,8 @@ namespace IonizerSupportSoftware
             ERROR_LOAD_NODATA = (int)MessageSelect.OpenErrorMessage,
             NOTICE_LOAD = (int)MessageSelect.OpenCompleteMessage,
             QUESTION_PARAMETER_SET = (int)MessageSelect.QuestionCheckTitle,
-            QUESTION_PARAMETER_SEND_TITLE = (int)MessageSelect.QuestionSendPrmDataMessage,
-            QUESTION_PARAMETER_RECEIVE_TILE = (int)MessageSelect.QuestionReadPrmDataMessage,
+            QUESTION_PARAMETER_SEND = (int)MessageSelect.QuestionSendPrmDataMessage,
+            QUESTION_PARAMETER_RECEIVE = (int)MessageSelect.QuestionReadPrmDataMessage,
             COM_PARAMETER_ERROR_NODATA = (int)MessageSelect.WritePrmDataEmptyMessage,
             MESSAGE_COM_ERROR_TITLE = (int)MessageSelect.ImpossibleSituationTitle
         }
@@ -433,7 +433,7 @@ namespace IonizerSupportSoftware
         private delegate void TransmitBarChangeDelegate(bool data);                                     // TransmitBarChenge          用デリゲート宣言
         private delegate void SensorDataLabelChengeDelegate(SerialTransmit.CommandData command_data, string data);  // SensorDataLabelChenge用デリゲート宣言
 
-        // 各プリメータ設定利用デリゲート宣言
+        // 各パラメータ設定利用デリゲート宣言
         private delegate void ParameterEnableChangeDelegate(string data);                               // ParameterEnableChange     用デリゲート宣言
         private delegate void ParameterDisplayChangeDelegate(bool bool_data);                           // ParameterDisplayChange    用デリゲート宣言
         private delegate void ParameterReceiveDataDelegate(int operand_data, string data);              // ParameterReceiveData      用デリゲート宣言

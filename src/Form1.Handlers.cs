@@ -1161,7 +1161,7 @@ namespace IonizerSupportSoftware
         {
             //確認メッセージ
             if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
-                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SEND_TITLE, set_language]) == DialogResult.Yes)
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SEND, set_language]) == DialogResult.Yes)
             {
                 if (serialPort.IsOpen)
                 {
@@ -1182,7 +1182,7 @@ namespace IonizerSupportSoftware
         {
             //確認メッセージ
             if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
-                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SEND_TITLE, set_language]) == DialogResult.Yes)
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SEND, set_language]) == DialogResult.Yes)
             {
                 if (serialPort.IsOpen)
                 {
@@ -1342,7 +1342,7 @@ namespace IonizerSupportSoftware
         {
             //確認メッセージ
             if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
-                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_RECEIVE_TILE, set_language]) == DialogResult.Yes)
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_RECEIVE, set_language]) == DialogResult.Yes)
             {
                 if (serialPort.IsOpen)
                 {
@@ -1364,7 +1364,7 @@ namespace IonizerSupportSoftware
         {
             //確認メッセージ
             if (QuestionConfirm(MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_SET, set_language],
-                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_RECEIVE_TILE, set_language]) == DialogResult.Yes)
+                                MessageSelectLanguage[(int)MESSAGE_NO.QUESTION_PARAMETER_RECEIVE, set_language]) == DialogResult.Yes)
             {
                 if (serialPort.IsOpen)
                 {

@@ -4,9 +4,9 @@ namespace IonizerSupportSoftware
 {
     public class Parameter
     {
-        // プリメータの値最大数
+        // パラメータの値最大数
         public const int ParameterMaxNum = 32;
-        // 各プリメータNo
+        // 各パラメータNo
         public const int CleaningTimerPrmNo = 11;
         public const int ControlToIonizerDistancePrmNo = 140;
         public const int ControlToJadgementDistancePrmNo = 141;
@@ -17,81 +17,81 @@ namespace IonizerSupportSoftware
         public const int BasisVoltagePrmNo = 152;
 
         /// <summary>
-        /// プリメータの最大数取得用関数
+        /// パラメータの最大数取得用関数
         /// </summary>
-        /// <returns>プリメータの最大値(int)</returns>
+        /// <returns>パラメータの最大値(int)</returns>
         public int GetParameterMaxNum()
         {
             return ParameterMaxNum;
         }
         /// <summary>
-        /// クリーニングタイマーのプリメータNo用関数
+        /// クリーニングタイマーのパラメータNo用関数
         /// </summary>
-        /// <returns>クリーニングタイマーのプリメータNo(int)</returns>
+        /// <returns>クリーニングタイマーのパラメータNo(int)</returns>
         public int GetCleaningTimerPrmNo()
         {
             return CleaningTimerPrmNo;
         }
         /// <summary>
-        /// 基本残留電位のプリメータNo用関数
+        /// 基本残留電位のパラメータNo用関数
         /// </summary>
-        /// <returns>基本残留電位のプリメータNo(int)</returns>
+        /// <returns>基本残留電位のパラメータNo(int)</returns>
         public int GetBasisDutyPrmNo()
         {
             return BasisDutyPrmNo;
         }
         /// <summary>
-        /// 基本残留電位電圧のプリメータNo用関数
+        /// 基本残留電位電圧のパラメータNo用関数
         /// </summary>
-        /// <returns>基本残留電位電圧のプリメータNo(int)</returns>
+        /// <returns>基本残留電位電圧のパラメータNo(int)</returns>
         public int GetBasisVoltagePrmNo()
         {
             return BasisVoltagePrmNo;
         }
         /// <summary>
-        /// 電位センサ・イオナイザー間距離のプリメータNo用関数
+        /// 電位センサ・イオナイザー間距離のパラメータNo用関数
         /// </summary>
-        /// <returns>電位センサ・イオナイザー間距離のプリメータNo(int)</returns>
+        /// <returns>電位センサ・イオナイザー間距離のパラメータNo(int)</returns>
         public int GetControlToIonizerDistancePrmNo()
         {
             return ControlToIonizerDistancePrmNo;
         }
         /// <summary>
-        /// 電位センサ(sen.1)・(sen.2)間距離のプリメータNo用関数
+        /// 電位センサ(sen.1)・(sen.2)間距離のパラメータNo用関数
         /// </summary>
-        /// <returns>電位センサ(sen.1)・(sen.2)間距離のプリメータNo(int)</returns>
+        /// <returns>電位センサ(sen.1)・(sen.2)間距離のパラメータNo(int)</returns>
         public int GetControlToJadgementDistancePrmNo()
         {
             return ControlToJadgementDistancePrmNo;
         }
         /// <summary>
-        /// 電位センサ・イオナイザー間到達時間のプリメータNo用関数
+        /// 電位センサ・イオナイザー間到達時間のパラメータNo用関数
         /// </summary>
-        /// <returns>電位センサ・イオナイザー間到達時間のプリメータNo(int)</returns>
+        /// <returns>電位センサ・イオナイザー間到達時間のパラメータNo(int)</returns>
         public int GetControlToIonizerTimePrmNo()
         {
             return ControlToIonizerTimePrmNo;
         }
         /// <summary>
-        /// 電位センサ(sen.1)・(sen.2)間到達時間のプリメータNo用関数
+        /// 電位センサ(sen.1)・(sen.2)間到達時間のパラメータNo用関数
         /// </summary>
-        /// <returns>電位センサ(sen.1)・(sen.2)間到達時間のプリメータNo(int)</returns>
+        /// <returns>電位センサ(sen.1)・(sen.2)間到達時間のパラメータNo(int)</returns>
         public int GetControlToJadgementTimePrmNo()
         {
             return ControlToJadgementTimePrmNo;
         }
         /// <summary>
-        /// 距離・時間切換えのプリメータNo用関数
+        /// 距離・時間切換えのパラメータNo用関数
         /// </summary>
-        /// <returns>距離・時間切換えのプリメータNo(int)</returns>
+        /// <returns>距離・時間切換えのパラメータNo(int)</returns>
         public int GetDistanceOrTimePrmNo()
         {
             return DistanceOrTimePrmNo;
         }
 
-        // 各プリメータの基本値
+        // 各パラメータの基本値
         /// <summary>
-        /// [32]      Parameter.cs側で編集するプリメータの値の配列
+        /// [32]      Parameter.cs側で編集するパラメータの値の配列
         /// </summary>
         public Infomation[] infomation = new Infomation[]{
                  new Infomation(false,false,false,false,2 ,200,200,400,200,"mm","mm","mm","Length of the ionizer","イオナイザー長さ","","","","","","","",false,false,false,false),
@@ -143,7 +143,7 @@ namespace IonizerSupportSoftware
             public bool adjustdisplayenable;          // adjust入力判定無しフラグ
             public bool alldisplayenable;             // 基本動作(all)判定フラグ
             public bool caserange;                    // 切り替え判定フラグ
-            public int prmno;                         // プリメータno
+            public int prmno;                         // パラメータno
             public int initial_value;                 // 初期値
             public int minimum_value;                 // 最小値   (最低これより次回ればエラーメッセージ表示)
             public int maximum_value;                 // 最大値   (これより以上ならエラーメッセージ表示)
