@@ -77,9 +77,9 @@ namespace IonizerSupportSoftware
         }
 
         //受信処理用デリゲート宣言
-        private delegate void status_comDelegate(string data);      // stweli_com      用デリゲート宣言
-        private delegate void status_portDelegate();                // stweli_port     用デリゲード宣言
-        private delegate void status_timeDelegate();                // stweli_time     用デリゲード宣言
+        private delegate void status_comDelegate(string data);      // status_com      用デリゲート宣言
+        private delegate void status_portDelegate();                // status_port     用デリゲード宣言
+        private delegate void status_timeDelegate();                // status_time     用デリゲード宣言
         private delegate void AddRecievedDataDelegate(string data); // AddRecievedData 用デリゲート宣言
         private delegate void AddSendDataDelegate(string data);     // AddSendData     用デリゲート宣言
 
